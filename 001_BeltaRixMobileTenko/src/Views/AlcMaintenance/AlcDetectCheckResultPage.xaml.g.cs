@@ -1,0 +1,10 @@
+namespace BeltaRix.MobileTenko.Views.AlcMaintenance {
+    using Xamarin.Forms;
+    
+    
+    public partial class AlcDetectCheckResultPage : ContentPage {
+        public AlcDetectCheckResultPage() {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,84 @@
+using System.ComponentModel;
+using Newtonsoft.Json;
+
+namespace BeltaRix.MobileTenko.Data.ClientLogin
+{
+    /// <summary>
+    /// 利用者認証パラメータ
+    /// </summary>
+    [JsonObject("userauth")]
+    public class UserAuthParameter : ParameterBase
+    {
+        #region プロパティ
+        /// <summary>
+        /// 認証区分
+        /// </summary>
+        [JsonProperty("auth_type", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string AuthType { get; set; }
+
+        /// <summary>
+        /// 法人コード
+        /// </summary>
+        [JsonProperty("hojin_code", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string HojinCode { get; set; }
+
+        /// <summary>
+        /// 法人コード(あいまい検索)
+        /// </summary>
+        [JsonProperty("hojin_code_match", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string HojinCodeMatch { get; set; }
+
+        /// <summary>
+        /// 乗務員ID
+        /// </summary>
+        [JsonProperty("jomuin_id", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string JomuinId { get; set; }
+
+        /// <summary>
+        /// 乗務員ID(あいまい検索)
+        /// </summary>
+        [JsonProperty("jomuin_id_match", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string JomuinIdMatch { get; set; }
+
+        /// <summary>
+        /// パスワード
+        /// </summary>
+        [JsonProperty("password", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string Password { get; set; }
+
+        /// <summary>
+        /// パスワード(あいまい検索)
+        /// </summary>
+        [JsonProperty("password_match", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string PasswordMatch { get; set; }
+
+        /// <summary>
+        /// パスワードメッセージ
+        /// </summary>
+        [JsonProperty("message", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string Message { get; set; }
+
+        /// <summary>
+        /// 公布年月日(あいまい検索)
+        /// </summary>
+        [JsonProperty("kofu_nengappi_match", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string KofuNengappiMatch { get; set; }
+
+        /// <summary>
+        /// 有効期限(あいまい検索)
+        /// </summary>
+        [JsonProperty("yuko_kigen_match", DefaultValueHandling = DefaultValueHandling.Ignore)]
+        [DefaultValue(null)]
+        public string YukoKigenMatch { get; set; }
+        #endregion
+    }
+}

@@ -1,0 +1,131 @@
+using Newtonsoft.Json;
+using SQLite;
+using System.ComponentModel;
+
+namespace BeltaRix.MobileTenko.Data.Master
+{
+    /// <summary>
+    ///  車輌詳細エンティティクラス。
+    /// </summary>
+    [JsonObject("sharyoshosai")]
+    public class SharyoShosaiEntity : EntityBase
+    {
+        /// <summary>
+        /// 法人コード（必須入力）
+        /// </summary>
+        [DataObjectField(true)]
+        [Description("S1=1:ASC")]
+        [DefaultValue("")]
+        [JsonProperty("hojin_code")]
+        public string HojinCode { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 車輌番号（必須入力）
+        /// </summary>
+        [DataObjectField(true)]
+        [Description("S1=2:ASC")]
+        [DefaultValue("")]
+        [JsonProperty("sharyo_no")]
+        public string SharyoNo { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 車輌詳細区分（必須入力）
+        /// </summary>
+        [DataObjectField(true)]
+        [Description("S1=3:ASC")]
+        [DefaultValue("")]
+        [JsonProperty("sharyo_shosai_kubun")]
+        public string SharyoShosaiKubun { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 車輌詳細区分Sub（必須入力）
+        /// </summary>
+        [DataObjectField(true)]
+        [DefaultValue("")]
+        [JsonProperty("sharyo_shosai_kubun_sub")]
+        public string SharyoShosaiKubunSub { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 文字列１
+        /// </summary>
+        [DefaultValue("")]
+        [JsonProperty("mojiretsu_1")]
+        public string Mojiretsu1 { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 文字列２
+        /// </summary>
+        [DefaultValue("")]
+        [JsonProperty("mojiretsu_2")]
+        public string Mojiretsu2 { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 文字列３
+        /// </summary>
+        [DefaultValue("")]
+        [JsonProperty("mojiretsu_3")]
+        public string Mojiretsu3 { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 文字列４
+        /// </summary>
+        [DefaultValue("")]
+        [JsonProperty("mojiretsu_4")]
+        public string Mojiretsu4 { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 文字列５
+        /// </summary>
+        [DefaultValue("")]
+        [JsonProperty("mojiretsu_5")]
+        public string Mojiretsu5 { get; set; } = string.Empty;
+
+
+        /// <summary>
+        /// 数値１
+        /// </summary>
+        [DefaultValue(0)]
+        [JsonProperty("suchi_1")]
+        public long Suchi1 { get; set; } = 0;
+
+
+        /// <summary>
+        /// 数値２
+        /// </summary>
+        [DefaultValue(0)]
+        [JsonProperty("suchi_2")]
+        public long Suchi2 { get; set; } = 0;
+
+
+        /// <summary>
+        /// 数値３
+        /// </summary>
+        [DefaultValue(0)]
+        [JsonProperty("suchi_3")]
+        public long Suchi3 { get; set; } = 0;
+
+
+        /// <summary>
+        /// 数値４
+        /// </summary>
+        [DefaultValue(0)]
+        [JsonProperty("suchi_4")]
+        public long Suchi4 { get; set; } = 0;
+
+
+        /// <summary>
+        /// 数値５
+        /// </summary>
+        [DefaultValue(0)]
+        [JsonProperty("suchi_5")]
+        public long Suchi5 { get; set; } = 0;
+    }
+}
