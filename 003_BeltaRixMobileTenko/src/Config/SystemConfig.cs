@@ -150,10 +150,10 @@ namespace BeltaRix.MobileTenko.Config
         public static string TurnServer4 { get; private set; } = "turn.example:443?transport=tcp";
 
         /// <summary> ターンユーザー。 </summary>
-        public static string TurnUser { get; private set; } = EncryptUtil.Decrypt("");
+        public static string TurnUser { get; private set; } = string.Empty;
 
         /// <summary> ターン資格情報。 </summary>
-        public static string Credential { get; private set; } = EncryptUtil.Decrypt("");
+        public static string Credential { get; private set; } = string.Empty;
 
         /// <summary> WebRTC 接続開始ディレイ時間[ミリ秒] (0-60000) </summary>
         public static int WebRtcConnectDelay { get; private set; } = DefaultConnectDelay;

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using BeltaRix.MobileTenko.Models;
 using BeltaRix.MobileTenko.Net;
 using BeltaRix.MobileTenko.Data.Work;
+using BeltaRix.MobileTenko.Enums;
 using NLog;
 
 namespace BeltaRix.MobileTenko.Transactions
@@ -33,8 +34,8 @@ namespace BeltaRix.MobileTenko.Transactions
             ProcessData.IsStoppedByManager = false;
 
             // WebRtcステータスを初期化(未接続)
-            ProcessData.ManagerWebRtcStatus = WebRtcStatus.NotConnected;
-            ProcessData.DriverWebRtcStatus = WebRtcStatus.NotConnected;
+            ProcessData.ManagerWebRtcStatus = (int)WebRtcStatus.Initializing;
+            ProcessData.DriverWebRtcStatus = (int)WebRtcStatus.Initializing;
 
             // 再接続カウンタを初期化
             ProcessData.ReconnectCounter = 0;

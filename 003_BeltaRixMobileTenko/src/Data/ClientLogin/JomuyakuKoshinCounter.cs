@@ -34,7 +34,7 @@ namespace BeltaRix.MobileTenko.Data.ClientLogin
     {
         /// <summary>法人コード(文字列)</summary>
         [JsonProperty("hojin_code")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
         public string HojinCode { get; set; } = string.Empty;
 
         /// <summary>コンストラクタ</summary>

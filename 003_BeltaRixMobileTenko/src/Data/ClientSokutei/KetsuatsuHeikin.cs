@@ -47,11 +47,11 @@ namespace BeltaRix.MobileTenko.Data.ClientSokutei
     {
         /// <summary>法人コード(文字列)</summary>
         [JsonProperty("hojin_code")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
         public string HojinCode { get; set; } = string.Empty;
         /// <summary>乗務員ＩＤ(文字列)</summary>
         [JsonProperty("jomuin_id")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
         public string JomuinId { get; set; } = string.Empty;
 
         /// <summary>コンストラクタ</summary>
@@ -97,11 +97,11 @@ namespace BeltaRix.MobileTenko.Data.ClientSokutei
     {
         /// <summary>占有識別シーケンス番号</summary>
         [JsonProperty("ketsuatsu_seq")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=1:ASC"), DefaultValue(0)]
+        [DataObjectField(primaryKey: true), Description("S1=1:ASC"), DefaultValue(0)]
         public long KetsuatsuSeq { get; set; }
         /// <summary>法人コード(文字列)</summary>
         [JsonProperty("hojin_code")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
         public string HojinCode { get; set; } = string.Empty;
 
         /// <summary>測定回数</summary>

@@ -44,11 +44,11 @@ namespace BeltaRix.MobileTenko.Data.ClientSokutei
     {
         /// <summary>法人コード(文字列)</summary>
         [JsonProperty("hojin_code")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
         public string HojinCode { get; set; } = string.Empty;
         /// <summary>乗務員ＩＤ(文字列)</summary>
         [JsonProperty("jomuin_id")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
         public string JomuinId { get; set; } = string.Empty;
 
         /// <summary>コンストラクタ</summary>
@@ -87,11 +87,11 @@ namespace BeltaRix.MobileTenko.Data.ClientSokutei
     {
         /// <summary>法人コード(文字列)</summary>
         [JsonProperty("hojin_code")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=1:ASC"), DefaultValue("")]
         public string HojinCode { get; set; } = string.Empty;
         /// <summary>乗務員ＩＤ(文字列)</summary>
         [JsonProperty("jomuin_id")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
         public string JomuinId { get; set; } = string.Empty;
 
         /// <summary>コンストラクタ</summary>
@@ -109,11 +109,11 @@ namespace BeltaRix.MobileTenko.Data.ClientSokutei
     {
         /// <summary>占有識別シーケンス番号</summary>
         [JsonProperty("taion_seq")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=1:ASC"), DefaultValue(0)]
+        [DataObjectField(primaryKey: true), Description("S1=1:ASC"), DefaultValue(0)]
         public long TaionSeq { get; set; }
         /// <summary>法人コード(文字列)</summary>
         [JsonProperty("hojin_code")]
-        [DataObjectField(isPrimaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
+        [DataObjectField(primaryKey: true), Description("S1=2:ASC"), DefaultValue("")]
         public string HojinCode { get; set; } = string.Empty;
 
         /// <summary>測定回数</summary>

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Newtonsoft.Json;
 using BeltaRix.MobileTenko.Net.Converters;
-using BeltaRix.MobileTenko.Net.Services;
 
 namespace BeltaRix.MobileTenko.Data.Master
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Newtonsoft.Json;
-using BeltaRix.MobileTenko.Net.Services;
 
 namespace BeltaRix.MobileTenko.Data.Master
 {

@@ -1,4 +1,3 @@
-using MobileTenko.Core.Entity;
 using Newtonsoft.Json;
 using System.ComponentModel;
 

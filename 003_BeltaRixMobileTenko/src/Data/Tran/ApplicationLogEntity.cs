@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using System.ComponentModel;
-using BeltaRix.MobileTenko.Attribute;
-using BeltaRix.MobileTenko.Data.Base;
 
 namespace BeltaRix.MobileTenko.Data.Tran
 {

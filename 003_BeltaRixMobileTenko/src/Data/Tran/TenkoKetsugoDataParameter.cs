@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using Newtonsoft.Json;
 
-using BeltaRix.MobileTenko.Data.Sys;
 
 namespace BeltaRix.MobileTenko.Data.Tran
 {

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Newtonsoft.Json;
-using BeltaRix.MobileTenko.Common;
 
 namespace BeltaRix.MobileTenko.Data.Tran
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 
 using Newtonsoft.Json;
-using BeltaRix.MobileTenko.Common;
 
 namespace BeltaRix.MobileTenko.Data.Tran
 {

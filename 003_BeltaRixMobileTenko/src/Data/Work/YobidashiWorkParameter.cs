@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
 using System.ComponentModel;
-using BeltaRix.MobileTenko.Attribute;
-using BeltaRix.MobileTenko.Constants;
-using BeltaRix.MobileTenko.Data.Base;
 
 namespace BeltaRix.MobileTenko.Data.Work
 {
