@@ -108,7 +108,7 @@ namespace BeltaRix.MobileTenko.Core
         {
             get
             {
-                if (SystemConfig.TerminalOperation == TerminalOperations.Operator)
+                if (SystemConfig.TerminalOperation == TerminalOperations.Portable)
                 {
                     // ログインユーザーの勤務場所を返す
                     return this.LoginUser?.PlaceCode ?? string.Empty;
@@ -601,7 +601,7 @@ namespace BeltaRix.MobileTenko.Core
             // 呼出受付詳細情報検索条件の法人コードと拠点コードがログイン中のデータの場合、受付方法がTelとFaceToFaceとItのデータを連絡先一覧に登録
             if (entities.Where(e => this.CorporationCode == e.UketsukeHojinCode && this.BaseCode == e.UketsukeKyotenCode.TrimEnd()).Any())
             {
-                if (BeltaRix.MobileTenko.Config.SystemConfig.TerminalOperation == TerminalOperations.Operator)
+                if (BeltaRix.MobileTenko.Config.SystemConfig.TerminalOperation == TerminalOperations.Portable)
                 {
                     if (isTelephone)
                     {

@@ -53,7 +53,7 @@ namespace BeltaRix.MobileTenko.Net
         public async Task<List<TResult>> CallSpecialApiAsync<TParam, TResult>(SpecialAction action, TParam parameter)
         {
             object body = action.Request == SpecialAction.DataType.JsonArray ? new List<TParam> { parameter } : (object)parameter;
-            var reply = await PostAsync(action.Url, body);
+            var reply = await PostAsync(action.Url, body).ConfigureAwait(false);
             if (action.Response == SpecialAction.DataType.Json)
             {
                 return new List<TResult> { Deserialize<TResult>(reply) };
@@ -64,13 +64,13 @@ namespace BeltaRix.MobileTenko.Net
         /// <summary>条件に一致する行を取得します。</summary>
         public async Task<List<TEntity>> FindAsync<TParam, TEntity>(TParam parameter)
         {
-            return Deserialize<List<TEntity>>(await PostAsync(TableUrl<TParam>("find"), parameter)) ?? new List<TEntity>();
+            return Deserialize<List<TEntity>>(await PostAsync(TableUrl<TParam>("find"), parameter).ConfigureAwait(false)) ?? new List<TEntity>();
         }
 
         /// <summary>条件に一致する行の件数を取得します。</summary>
         public async Task<long> GetCountAsync<TParam>(TParam parameter)
         {
-            return Deserialize<List<long>>(await PostAsync(TableUrl<TParam>("count"), parameter)).Single();
+            return Deserialize<List<long>>(await PostAsync(TableUrl<TParam>("count"), parameter).ConfigureAwait(false)).Single();
         }
 
         /// <summary>行を登録します。</summary>
@@ -94,7 +94,7 @@ namespace BeltaRix.MobileTenko.Net
         /// <summary>行を更新し、更新後の行を返します。</summary>
         public async Task<TEntity> UpdateAsync<TParam, TEntity>(TParam parameter)
         {
-            var rows = Deserialize<List<TEntity>>(await PostAsync(TableUrl<TParam>("update"), parameter));
+            var rows = Deserialize<List<TEntity>>(await PostAsync(TableUrl<TParam>("update"), parameter).ConfigureAwait(false));
             return rows == null ? default : rows.FirstOrDefault();
         }
 
@@ -125,14 +125,14 @@ namespace BeltaRix.MobileTenko.Net
         /// <summary>顔画像を送り、顔認証で識別した乗務員を返します。</summary>
         public async Task<T> UploadFaceDetectImageAsync<T>(string filePath)
         {
-            return ReadOne<T>(SpecialAction.FaceDetect, await UploadAsync(SpecialAction.FaceDetect, filePath, new Dictionary<string, string>()));
+            return ReadOne<T>(SpecialAction.FaceDetect, await UploadAsync(SpecialAction.FaceDetect, filePath, new Dictionary<string, string>()).ConfigureAwait(false));
         }
 
         /// <summary>登録用の顔画像を送り、顔検出の結果を返します。</summary>
         public async Task<T> UploadOriginalFaceDetectImageAsync<T>(string filePath)
         {
             var action = SpecialAction.UploadFaceDetectImage;
-            return ReadOne<T>(action, await UploadAsync(action, filePath, new Dictionary<string, string>()));
+            return ReadOne<T>(action, await UploadAsync(action, filePath, new Dictionary<string, string>()).ConfigureAwait(false));
         }
 
         /// <summary>アルコール測定時の顔画像を送り、識別した乗務員を返します。</summary>
@@ -140,7 +140,7 @@ namespace BeltaRix.MobileTenko.Net
         {
             var action = SpecialAction.AlcoholFaceDetect;
             var fields = new Dictionary<string, string> { { "alcohol_check_type", alcoholCheckType } };
-            return ReadOne<T>(action, await UploadAsync(action, filePath, fields));
+            return ReadOne<T>(action, await UploadAsync(action, filePath, fields).ConfigureAwait(false));
         }
 
         /// <summary>録音ファイルを送り、応答をそのまま返します。</summary>
@@ -152,7 +152,7 @@ namespace BeltaRix.MobileTenko.Net
                 { "user_id", userId },
                 { "sagyo_code", sagyoCode },
             };
-            return Deserialize<T>(await UploadAsync(SpecialAction.UploadVoiceRecordFile, localPath, fields));
+            return Deserialize<T>(await UploadAsync(SpecialAction.UploadVoiceRecordFile, localPath, fields).ConfigureAwait(false));
         }
 
         /// <summary>
