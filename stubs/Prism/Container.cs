@@ -14,8 +14,6 @@ namespace Prism.Ioc
     {
         IContainerRegistry RegisterSingleton(Type from, Type to);
 
-        IContainerRegistry Register(Type from, Type to);
-
         IContainerRegistry RegisterInstance(Type type, object instance);
     }
 
@@ -37,12 +35,6 @@ namespace Prism.Ioc
         public IContainerRegistry RegisterSingleton(Type from, Type to)
         {
             Instance.RegisterType(from, to, new ContainerControlledLifetimeManager());
-            return this;
-        }
-
-        public IContainerRegistry Register(Type from, Type to)
-        {
-            Instance.RegisterType(from, to);
             return this;
         }
 

@@ -13,13 +13,6 @@ namespace Prism.Navigation
         Exception Exception { get; }
     }
 
-    public class NavigationResult : INavigationResult
-    {
-        public bool Success { get; set; }
-
-        public Exception Exception { get; set; }
-    }
-
     public interface INavigationParameters : IEnumerable<KeyValuePair<string, object>>
     {
         void Add(string key, object value);
