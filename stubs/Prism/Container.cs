@@ -1,7 +1,10 @@
 // Stand-in for Prism's container abstraction (Prism.Ioc); the work is handed on to the Unity container.
 using System;
+using Prism.Mvvm;
+using Prism.Navigation;
 using Unity;
 using Unity.Lifetime;
+using Unity.Resolution;
 
 namespace Prism.Ioc
 {
@@ -23,6 +26,23 @@ namespace Prism.Ioc
 
         public static IContainerRegistry RegisterSingleton<TFrom, TTo>(this IContainerRegistry registry) where TTo : TFrom
             => registry.RegisterSingleton(typeof(TFrom), typeof(TTo));
+
+        /// <summary>Registers a page for navigation under its class name.</summary>
+        public static IContainerRegistry RegisterForNavigation<TView>(this IContainerRegistry registry)
+        {
+            ViewModelLocator.Views[typeof(TView).Name] = typeof(TView);
+            return registry;
+        }
+
+        public static IContainerRegistry RegisterForNavigation<TView, TViewModel>(this IContainerRegistry registry)
+        {
+            ViewModelLocator.ViewModels[typeof(TView)] = typeof(TViewModel);
+            return registry.RegisterForNavigation<TView>();
+        }
+
+        /// <summary>Registers a dialog view and its view model under the view's class name.</summary>
+        public static IContainerRegistry RegisterDialog<TView, TViewModel>(this IContainerRegistry registry)
+            => registry.RegisterForNavigation<TView, TViewModel>();
     }
 
     /// <summary>Both sides of the container, on one Unity container.</summary>
@@ -31,6 +51,10 @@ namespace Prism.Ioc
         public IUnityContainer Instance { get; } = new UnityContainer();
 
         public object Resolve(Type type) => Instance.Resolve(type);
+
+        /// <summary>Builds a view model, handing it the navigation service of its own page.</summary>
+        public object Resolve(Type type, INavigationService navigationService)
+            => Instance.Resolve(type, new DependencyOverride(typeof(INavigationService), navigationService));
 
         public IContainerRegistry RegisterSingleton(Type from, Type to)
         {
