@@ -51,7 +51,7 @@ namespace BeltaRix.MobileTenko.Models
         }
 
         /// <summary>
-        /// Value comparison, used when OperationSchedule and DriverProcessData compare their lists.
+        /// Value comparison, used when OperationSchedule compares its instructions.
         /// </summary>
         public bool Equals(ConfirmItem other)
         {

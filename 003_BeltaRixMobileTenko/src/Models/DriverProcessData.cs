@@ -11,7 +11,7 @@ namespace BeltaRix.MobileTenko.Models
     /// 運転者処理内容情報
     /// </summary>
     [JsonObject]
-    public class DriverProcessData : IEquatable<DriverProcessData>
+    public class DriverProcessData
     {
         #region プロパティ
 
@@ -112,38 +112,6 @@ namespace BeltaRix.MobileTenko.Models
 
         #endregion プロパティ
 
-        #region 演算子多重定義
-
-        /// <summary>
-        /// == 演算子オーバーロード
-        /// </summary>
-        /// <param name="x">比較対象</param>
-        /// <param name="y">比較対象</param>
-        /// <returns>比較結果</returns>
-        public static bool operator ==(DriverProcessData x, DriverProcessData y)
-        {
-            // The object casts compare references and avoid calling this operator again.
-            if (((object)x == null) || ((object)y == null))
-            {
-                return Object.Equals(x, y);
-            }
-
-            return x.Equals(y);
-        }
-
-        /// <summary>
-        /// != 演算子オーバーロード
-        /// </summary>
-        /// <param name="x">比較対象</param>
-        /// <param name="y">比較対象</param>
-        /// <returns>比較結果</returns>
-        public static bool operator !=(DriverProcessData x, DriverProcessData y)
-        {
-            return !(x == y);
-        }
-
-        #endregion 演算子多重定義
-
         /// <summary>
         /// Dataプロパティが変更された場合にイベントを発火するメソッド
         /// </summary>
@@ -172,8 +140,8 @@ namespace BeltaRix.MobileTenko.Models
             {
                 DriverProcessData data = JsonConvert.DeserializeObject<DriverProcessData>(json);
                 // Fields are copied and Changed is raised only when the loaded data differs by
-                // value.
-                if (this != data)
+                // value, that is, when it writes other JSON.
+                if (data.ToJson() != ToJson())
                 {
                     // データをコピー
                     DriverBaseCode = data.DriverBaseCode;
@@ -200,107 +168,6 @@ namespace BeltaRix.MobileTenko.Models
                     OnChanged(EventArgs.Empty);
                 }
             }
-        }
-
-        /// <summary>
-        /// ハッシュ値生成
-        /// </summary>
-        /// <returns>ハッシュ値</returns>
-        public override int GetHashCode()
-        {
-            return base.GetHashCode();
-        }
-
-        /// <summary>
-        /// 比較用メソッド(比較対象が引数objと同じインスタンスかを比較)
-        /// </summary>
-        /// <param name="obj">比較対象</param>
-        /// <returns>比較結果</returns>
-        public override bool Equals(object obj)
-        {
-            if (obj == null)
-            {
-                return false;
-            }
-
-            // Compares by value through the typed Equals, not by instance.
-            return (obj is DriverProcessData) && Equals((DriverProcessData)obj);
-        }
-
-        /// <summary>
-        /// 比較用メソッド
-        /// </summary>
-        /// <param name="other">比較対象</param>
-        /// <returns>比較結果</returns>
-        public bool Equals(DriverProcessData other)
-        {
-            if (other == (DriverProcessData)null)
-            {
-                return false;
-            }
-
-            if (this.GetType() != other.GetType())
-            {
-                return false;
-            }
-
-            if (!Object.Equals(this.DriverBaseCode, other.DriverBaseCode)
-                || this.CallType != other.CallType
-                || !Object.Equals(this.CarNumber, other.CarNumber)
-                || this.IsSafeOperationConfirmed != other.IsSafeOperationConfirmed
-                || this.IsDriverComplete != other.IsDriverComplete
-                || this.WebRtcStatus != other.WebRtcStatus
-                || this.IsStopped != other.IsStopped
-                || this.KetsuatsuSeq != other.KetsuatsuSeq
-                || this.TaionSeq != other.TaionSeq
-                || !Object.Equals(this.FaceImagePath, other.FaceImagePath)
-                || this.FaceCheckKubun != other.FaceCheckKubun
-                || !Object.Equals(this.OperationMode, other.OperationMode))
-            {
-                return false;
-            }
-
-            // Collections must match in count and order.
-            if (MeasureResults.Count != other.MeasureResults.Count)
-            {
-                return false;
-            }
-
-            for (int i = 0; i < MeasureResults.Count; i++)
-            {
-                if (!MeasureResults[i].Equals(other.MeasureResults[i]))
-                {
-                    return false;
-                }
-            }
-
-            if (SafeOperations.Count != other.SafeOperations.Count)
-            {
-                return false;
-            }
-
-            for (int i = 0; i < SafeOperations.Count; i++)
-            {
-                if (!SafeOperations[i].Equals(other.SafeOperations[i]))
-                {
-                    return false;
-                }
-            }
-
-            if (OperationSchedules.Count != other.OperationSchedules.Count)
-            {
-                return false;
-            }
-
-            for (int i = 0; i < OperationSchedules.Count; i++)
-            {
-                if (!OperationSchedules[i].Equals(other.OperationSchedules[i]))
-                {
-                    return false;
-                }
-            }
-
-            return true;
         }
     }
 }

@@ -123,24 +123,22 @@ namespace BeltaRix.MobileTenko.Net
         }
 
         /// <summary>顔画像を送り、顔認証で識別した乗務員を返します。</summary>
-        public async Task<T> UploadFaceDetectImageAsync<T>(string filePath)
+        public Task<T> UploadFaceDetectImageAsync<T>(string filePath)
         {
-            return ReadOne<T>(SpecialAction.FaceDetect, await UploadAsync(SpecialAction.FaceDetect, filePath, new Dictionary<string, string>()).ConfigureAwait(false));
+            return UploadOneAsync<T>(SpecialAction.FaceDetect, filePath, new Dictionary<string, string>());
         }
 
         /// <summary>登録用の顔画像を送り、顔検出の結果を返します。</summary>
-        public async Task<T> UploadOriginalFaceDetectImageAsync<T>(string filePath)
+        public Task<T> UploadOriginalFaceDetectImageAsync<T>(string filePath)
         {
-            var action = SpecialAction.UploadFaceDetectImage;
-            return ReadOne<T>(action, await UploadAsync(action, filePath, new Dictionary<string, string>()).ConfigureAwait(false));
+            return UploadOneAsync<T>(SpecialAction.UploadFaceDetectImage, filePath, new Dictionary<string, string>());
         }
 
         /// <summary>アルコール測定時の顔画像を送り、識別した乗務員を返します。</summary>
-        public async Task<T> UploadAlcoholFaceDetectImageAsync<T>(string filePath, string alcoholCheckType)
+        public Task<T> UploadAlcoholFaceDetectImageAsync<T>(string filePath, string alcoholCheckType)
         {
-            var action = SpecialAction.AlcoholFaceDetect;
             var fields = new Dictionary<string, string> { { "alcohol_check_type", alcoholCheckType } };
-            return ReadOne<T>(action, await UploadAsync(action, filePath, fields).ConfigureAwait(false));
+            return UploadOneAsync<T>(SpecialAction.AlcoholFaceDetect, filePath, fields);
         }
 
         /// <summary>録音ファイルを送り、応答をそのまま返します。</summary>
@@ -168,8 +166,10 @@ namespace BeltaRix.MobileTenko.Net
             return $"{id}/{operation}/";
         }
 
-        private static T ReadOne<T>(SpecialAction action, string reply)
+        /// <summary>ファイルを送り、応答の1件目（応答が1件の JSON ならそれ）を返します。</summary>
+        private async Task<T> UploadOneAsync<T>(SpecialAction action, string filePath, Dictionary<string, string> fields)
         {
+            var reply = await UploadAsync(action, filePath, fields).ConfigureAwait(false);
             return action.Response == SpecialAction.DataType.Json
                 ? Deserialize<T>(reply)
                 : (Deserialize<List<T>>(reply) ?? new List<T>()).FirstOrDefault();
