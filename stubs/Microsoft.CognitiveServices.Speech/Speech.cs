@@ -9,22 +9,17 @@ namespace Microsoft.CognitiveServices.Speech
     public enum ResultReason
     {
         NoMatch,
-        Canceled,
-        RecognizingSpeech,
         RecognizedSpeech
     }
 
     public enum CancellationReason
     {
-        Error,
-        EndOfStream
+        Error
     }
 
     public enum CancellationErrorCode
     {
-        NoError,
-        AuthenticationFailure,
-        ConnectionFailure
+        NoError
     }
 
     public class SpeechConfig
@@ -33,14 +28,9 @@ namespace Microsoft.CognitiveServices.Speech
         {
         }
 
-        public string SubscriptionKey { get; private set; }
-
-        public string Region { get; private set; }
-
         public string SpeechRecognitionLanguage { get; set; }
 
-        public bool DictationEnabled { get; private set; }
-
+        /// <summary>A key and a region are required, as by the service.</summary>
         public static SpeechConfig FromSubscription(string subscriptionKey, string region)
         {
             if (string.IsNullOrEmpty(subscriptionKey))
@@ -53,19 +43,21 @@ namespace Microsoft.CognitiveServices.Speech
                 throw new ArgumentNullException(nameof(region));
             }
 
-            return new SpeechConfig { SubscriptionKey = subscriptionKey, Region = region };
+            return new SpeechConfig();
         }
 
-        public void EnableDictation() => DictationEnabled = true;
+        public void EnableDictation()
+        {
+        }
     }
 
     public class SourceLanguageConfig
     {
-        private SourceLanguageConfig(string language) => Language = language;
+        private SourceLanguageConfig()
+        {
+        }
 
-        public string Language { get; }
-
-        public static SourceLanguageConfig FromLanguage(string language) => new SourceLanguageConfig(language);
+        public static SourceLanguageConfig FromLanguage(string language) => new SourceLanguageConfig();
     }
 
     public class SpeechRecognitionResult
@@ -83,29 +75,25 @@ namespace Microsoft.CognitiveServices.Speech
 
     public class SessionEventArgs : EventArgs
     {
-        public SessionEventArgs(string sessionId) => SessionId = sessionId;
-
-        public string SessionId { get; }
     }
 
     public class SpeechRecognitionEventArgs : SessionEventArgs
     {
-        public SpeechRecognitionEventArgs(string sessionId, SpeechRecognitionResult result) : base(sessionId) => Result = result;
+        public SpeechRecognitionEventArgs(SpeechRecognitionResult result) => Result = result;
 
         public SpeechRecognitionResult Result { get; }
     }
 
     public class SpeechRecognitionCanceledEventArgs : SpeechRecognitionEventArgs
     {
-        public SpeechRecognitionCanceledEventArgs(string sessionId, CancellationReason reason, CancellationErrorCode errorCode, string errorDetails)
-            : base(sessionId, new SpeechRecognitionResult(ResultReason.Canceled, string.Empty))
+        public SpeechRecognitionCanceledEventArgs(CancellationErrorCode errorCode, string errorDetails)
+            : base(new SpeechRecognitionResult(ResultReason.NoMatch, string.Empty))
         {
-            Reason = reason;
             ErrorCode = errorCode;
             ErrorDetails = errorDetails;
         }
 
-        public CancellationReason Reason { get; }
+        public CancellationReason Reason => CancellationReason.Error;
 
         public CancellationErrorCode ErrorCode { get; }
 
@@ -114,13 +102,10 @@ namespace Microsoft.CognitiveServices.Speech
 
     public class SpeechRecognizer : IDisposable
     {
-        private readonly string sessionId = Guid.NewGuid().ToString("N");
+        private bool running;
 
         public SpeechRecognizer(SpeechConfig speechConfig, SourceLanguageConfig sourceLanguageConfig, AudioConfig audioConfig)
         {
-            SpeechConfig = speechConfig ?? throw new ArgumentNullException(nameof(speechConfig));
-            SourceLanguageConfig = sourceLanguageConfig;
-            AudioConfig = audioConfig ?? throw new ArgumentNullException(nameof(audioConfig));
         }
 
         public event EventHandler<SpeechRecognitionEventArgs> Recognizing;
@@ -133,32 +118,25 @@ namespace Microsoft.CognitiveServices.Speech
 
         public event EventHandler<SessionEventArgs> SessionStopped;
 
-        public SpeechConfig SpeechConfig { get; }
-
-        public SourceLanguageConfig SourceLanguageConfig { get; }
-
-        public AudioConfig AudioConfig { get; }
-
-        public bool IsRunning { get; private set; }
-
         public Task StartContinuousRecognitionAsync()
         {
-            IsRunning = true;
-            return Task.Run(() => SessionStarted?.Invoke(this, new SessionEventArgs(sessionId)));
+            running = true;
+            return Task.Run(() => SessionStarted?.Invoke(this, new SessionEventArgs()));
         }
 
+        /// <summary>Ends a running session; the session's end is reported once.</summary>
         public Task StopContinuousRecognitionAsync()
         {
-            if (!IsRunning)
+            if (!running)
             {
                 return Task.CompletedTask;
             }
 
-            IsRunning = false;
-            return Task.Run(() => SessionStopped?.Invoke(this, new SessionEventArgs(sessionId)));
+            running = false;
+            return Task.Run(() => SessionStopped?.Invoke(this, new SessionEventArgs()));
         }
 
-        public void Dispose() => IsRunning = false;
+        public void Dispose() => running = false;
     }
 }
 
@@ -166,50 +144,41 @@ namespace Microsoft.CognitiveServices.Speech.Audio
 {
     public class AudioStreamFormat
     {
-        private AudioStreamFormat(uint samplesPerSecond, byte bitsPerSample, byte channels)
+        private AudioStreamFormat()
         {
-            SamplesPerSecond = samplesPerSecond;
-            BitsPerSample = bitsPerSample;
-            Channels = channels;
         }
 
-        public uint SamplesPerSecond { get; }
-
-        public byte BitsPerSample { get; }
-
-        public byte Channels { get; }
-
-        public static AudioStreamFormat GetWaveFormatPCM(uint samplesPerSecond, byte bitsPerSample, byte channels)
-            => new AudioStreamFormat(samplesPerSecond, bitsPerSample, channels);
+        public static AudioStreamFormat GetWaveFormatPCM(uint samplesPerSecond, byte bitsPerSample, byte channels) => new AudioStreamFormat();
     }
 
     public abstract class AudioInputStream : IDisposable
     {
-        public long BytesWritten { get; protected set; }
+        public static PushAudioInputStream CreatePushStream(AudioStreamFormat format) => new PushAudioInputStream();
 
-        public static PushAudioInputStream CreatePushStream(AudioStreamFormat format) => new PushAudioInputStream(format);
-
-        public virtual void Dispose()
+        public void Dispose()
         {
         }
     }
 
+    /// <summary>Audio pushed here would go to the service; there is none, so it is dropped.</summary>
     public class PushAudioInputStream : AudioInputStream
     {
-        internal PushAudioInputStream(AudioStreamFormat format) => Format = format;
+        internal PushAudioInputStream()
+        {
+        }
 
-        public AudioStreamFormat Format { get; }
-
-        public void Write(byte[] dataBuffer, int size) => BytesWritten += Math.Min(size, dataBuffer.Length);
+        public void Write(byte[] dataBuffer, int size)
+        {
+        }
     }
 
     public class AudioConfig : IDisposable
     {
-        private AudioConfig(AudioInputStream stream) => Stream = stream;
+        private AudioConfig()
+        {
+        }
 
-        public AudioInputStream Stream { get; }
-
-        public static AudioConfig FromStreamInput(AudioInputStream audioStream) => new AudioConfig(audioStream);
+        public static AudioConfig FromStreamInput(AudioInputStream audioStream) => new AudioConfig();
 
         public void Dispose()
         {

@@ -6,34 +6,12 @@ namespace Plugin.DeviceInfo.Abstractions
 {
     public enum Platform
     {
-        Unknown,
         Android
     }
 
     public enum Idiom
     {
-        Unknown,
-        Phone,
-        Tablet
-    }
-
-    public interface IDeviceInfo
-    {
-        string DeviceName { get; }
-
-        string Id { get; }
-
-        string AppVersion { get; }
-
-        Platform Platform { get; }
-
-        string Version { get; }
-
-        Idiom Idiom { get; }
-
-        string Manufacturer { get; }
-
-        string Model { get; }
+        Phone
     }
 }
 
@@ -41,7 +19,7 @@ namespace Plugin.DeviceInfo
 {
     using Plugin.DeviceInfo.Abstractions;
 
-    public class DeviceInfoImplementation : IDeviceInfo
+    public class DeviceInfoImplementation
     {
         public string DeviceName { get; set; } = Environment.MachineName;
 

@@ -65,16 +65,11 @@ namespace Prism.Navigation
 
         public Task<INavigationResult> GoBackAsync(INavigationParameters parameters) => Run(() => PopAsync(parameters ?? new NavigationParameters()));
 
-        /// <summary>Calls the action on the page and on its view model, where they implement T.</summary>
+        /// <summary>Calls the action on the page's view model, where it implements T.</summary>
         internal static void Invoke<T>(Page page, Action<T> action)
         {
-            if (page is T view)
-            {
-                action(view);
-            }
-
             // A page without a view model of its own inherits its parent's binding context; that one is not its own.
-            if (page?.BindingContext is T viewModel && !ReferenceEquals(viewModel, page) && !ReferenceEquals(viewModel, page.Parent?.BindingContext))
+            if (page?.BindingContext is T viewModel && !ReferenceEquals(viewModel, page.Parent?.BindingContext))
             {
                 action(viewModel);
             }
