@@ -96,7 +96,6 @@ namespace TenkoServer
             var counter = store.Select("tenkoseq", new JsonObject { ["hojin_code_match"] = corporation }).FirstOrDefault()
                 ?? store.Insert("tenkoseq", new JsonObject { ["hojin_code"] = corporation, ["tenko_seq"] = 0 }, call.User);
             counter["tenko_seq"] = (long)Number(counter["tenko_seq"]) + 1;
-            store.Touch();
             return new JsonArray(Pick(counter, "hojin_code", "tenko_seq"));
         }
 

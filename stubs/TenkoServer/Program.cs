@@ -1,7 +1,7 @@
 // Stand-in for the app's back-end Web API server: an ASP.NET Core minimal API on 127.0.0.1 speaking the
 // protocol of the app's WebApiClient (special actions at "{Service}/{action}/", table calls at
 // "{JsonObject id}/{operation}/", errors as {"message": ...}), with its data seeded from seed.json.
-//   dotnet run --project stubs/TenkoServer -- --port 5080 [--data <folder>]
+//   dotnet run --project stubs/TenkoServer -- --port 5080
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,20 +25,18 @@ namespace TenkoServer
         }
 
         /// <summary>
-        /// Builds the server. Options: --port (default 5080; 0 takes a free port), --data (a folder that keeps
-        /// the tables and the uploaded files; without it they last as long as the process).
+        /// Builds the server. Option: --port (default 5080; 0 takes a free port). The tables and the uploaded
+        /// files last as long as the process.
         /// </summary>
         public static WebApplication Create(string[] args)
         {
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
             builder.WebHost.UseUrls($"http://127.0.0.1:{builder.Configuration.GetValue("port", 5080)}");
-            var data = builder.Configuration["data"];
-            var files = data == null ? Directory.CreateTempSubdirectory("tenko-server").FullName : Path.Combine(data, "files");
-            Directory.CreateDirectory(files);
+            var files = Directory.CreateTempSubdirectory("tenko-server").FullName;
             CopySeedFiles(files);
 
-            var store = TableStore.Load(data, Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            var store = TableStore.Load(Path.Combine(AppContext.BaseDirectory, "seed.json"));
             var actions = new Actions(store, files);
             var app = builder.Build();
 
@@ -94,14 +92,7 @@ namespace TenkoServer
                 var call = await Call.ReadAsync(context);
                 lock (store)
                 {
-                    try
-                    {
-                        reply = action(call);
-                    }
-                    finally
-                    {
-                        store.SaveIfChanged();
-                    }
+                    reply = action(call);
                 }
             }
             catch (Exception e)
@@ -125,11 +116,8 @@ namespace TenkoServer
             foreach (var source in Directory.EnumerateFiles(seedFiles, "*", SearchOption.AllDirectories))
             {
                 var target = Path.Combine(files, Path.GetRelativePath(seedFiles, source));
-                if (!File.Exists(target))
-                {
-                    Directory.CreateDirectory(Path.GetDirectoryName(target));
-                    File.Copy(source, target);
-                }
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(source, target);
             }
         }
     }

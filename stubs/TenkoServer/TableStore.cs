@@ -1,6 +1,6 @@
 // Stand-in for the back-end's database and its generic table access: rows kept as JSON objects per table
 // (named by the app's [JsonObject] ids), selected by the parameter's suffix rules, written with the audit
-// columns, loaded from seed.json and, with a data folder, kept in tables.json there.
+// columns, loaded from seed.json; they last as long as the process.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -37,32 +37,19 @@ namespace TenkoServer
             { "alcoholsokutei", new[] { "tenko_seq", "hojin_code", "sokutei_kaisu" } },
         };
 
-        /// <summary>JSON text as written: Japanese left readable; the data file indented.</summary>
+        /// <summary>JSON text as written: Japanese left readable.</summary>
         private static readonly JsonSerializerOptions ReplyOptions = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
-        private static readonly JsonSerializerOptions FileOptions = new JsonSerializerOptions(ReplyOptions) { WriteIndented = true };
 
         private readonly Dictionary<string, List<JsonObject>> tables = new Dictionary<string, List<JsonObject>>();
 
-        /// <summary>tables.json in the data folder, or null when the rows live only as long as the process.</summary>
-        private readonly string file;
-
-        private bool changed;
-
-        private TableStore(string file)
-        {
-            this.file = file;
-        }
-
         /// <summary>
-        /// Loads the tables kept in the data folder, or else the seed, where a string value "{today}",
+        /// Loads the seed, where a string value "{today}",
         /// "{today+N}" or "{today-N}" becomes that date as yyyyMMdd.
         /// </summary>
-        public static TableStore Load(string dataFolder, string seedFile)
+        public static TableStore Load(string seedFile)
         {
-            var file = dataFolder == null ? null : Path.Combine(dataFolder, "tables.json");
-            var store = new TableStore(file);
-            var kept = file != null && File.Exists(file);
-            var text = File.ReadAllText(kept ? file : seedFile);
+            var store = new TableStore();
+            var text = File.ReadAllText(seedFile);
             var root = JsonNode.Parse(text, null, new JsonDocumentOptions { CommentHandling = JsonCommentHandling.Skip }).AsObject();
             foreach (var table in root)
             {
@@ -70,10 +57,7 @@ namespace TenkoServer
                 foreach (var row in table.Value.AsArray())
                 {
                     var copy = row.DeepClone().AsObject();
-                    if (!kept)
-                    {
-                        ResolveDates(copy);
-                    }
+                    ResolveDates(copy);
                     copy["sakujo_flag"] ??= "0";
                     rows.Add(copy);
                 }
@@ -155,30 +139,7 @@ namespace TenkoServer
             }
             var rows = Rows(table).Where(row => Matches(row, conditions)).ToList();
             Rows(table).RemoveAll(rows.Contains);
-            changed |= rows.Count > 0;
             return rows;
-        }
-
-        /// <summary>Marks a change made directly on rows, so it is kept.</summary>
-        public void Touch()
-        {
-            changed = true;
-        }
-
-        /// <summary>Writes the tables to the data folder when anything has changed since the last save.</summary>
-        public void SaveIfChanged()
-        {
-            if (file == null || !changed)
-            {
-                return;
-            }
-            var root = new JsonObject();
-            foreach (var table in tables)
-            {
-                root[table.Key] = new JsonArray(table.Value.Select(row => (JsonNode)row.DeepClone()).ToArray());
-            }
-            File.WriteAllText(file, root.ToJsonString(FileOptions));
-            changed = false;
         }
 
         /// <summary>The plain fields of a parameter that have a value: the values to write.</summary>
@@ -326,7 +287,6 @@ namespace TenkoServer
             {
                 row["sakujo_flag"] = "0";
             }
-            changed = true;
         }
 
         private static void ResolveDates(JsonObject row)
