@@ -1,0 +1,155 @@
+// Stand-in for Android.Content, Android.Content.PM, Android.Manifest and Android.Provider:
+// contexts, intents and the permissions the app's manifest declares.
+using System;
+using System.Collections.Generic;
+using Android.Content.PM;
+using Android.Host;
+using Android.OS;
+
+namespace Android.Content
+{
+    public abstract class Context : Java.Lang.Object
+    {
+        public const string BluetoothService = "bluetooth";
+        public const string LocationService = "location";
+
+        public ApplicationInfo ApplicationInfo => AppHost.Manifest.ApplicationInfo;
+
+        public string PackageName => AppHost.Manifest.PackageName;
+
+        /// <summary>The phone's system services, by name.</summary>
+        public Java.Lang.Object GetSystemService(string name) => AppHost.SystemService(name);
+
+        /// <summary>The host grants each permission the app's manifest declares, and no other.</summary>
+        public Permission CheckCallingOrSelfPermission(string permission)
+            => AppHost.Manifest.Declares(permission) ? Permission.Granted : Permission.Denied;
+
+        public void StartActivity(Intent intent) => AppHost.StartActivity(intent, null, -1);
+    }
+
+    [Flags]
+    public enum ActivityFlags
+    {
+        SingleTop = 0x20000000
+    }
+
+    public class Intent : Java.Lang.Object
+    {
+        public const string CategoryDefault = "android.intent.category.DEFAULT";
+
+        private readonly Bundle extras = new Bundle();
+
+        public Intent(string action) => Action = action;
+
+        public Intent(Context packageContext, Type type) => Component = type;
+
+        public string Action { get; set; }
+
+        /// <summary>The activity class the intent names, when it names one.</summary>
+        internal Type Component { get; }
+
+        internal ActivityFlags Flags { get; private set; }
+
+        public Bundle Extras => extras.IsEmpty ? null : extras;
+
+        public Intent SetFlags(ActivityFlags flags)
+        {
+            Flags = flags;
+            return this;
+        }
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
+        public Intent PutExtra(string name, string value) => Put(name, value);
+
+        public Intent PutExtra(string name, int value) => Put(name, value);
+
+        public Intent PutExtra(string name, Java.IO.ISerializable value) => Put(name, value);
+
+        internal Intent Put(string name, object value)
+        {
+            extras[name] = value;
+            return this;
+        }
+
+        public IParcelable GetParcelableExtra(string name) => extras[name] as IParcelable;
+
+        public IList<string> GetStringArrayListExtra(string name) => extras.GetStringArrayList(name);
+    }
+
+    public class IntentFilter : Java.Lang.Object
+    {
+        private readonly List<string> categories = new List<string>();
+
+        public IntentFilter(string action) => Action = action;
+
+        internal string Action { get; }
+
+        public void AddCategory(string category) => categories.Add(category);
+    }
+
+    public class DialogClickEventArgs : EventArgs
+    {
+        public DialogClickEventArgs(int which) => Which = which;
+
+        public int Which { get; }
+    }
+}
+
+namespace Android.Content.PM
+{
+    public enum Permission
+    {
+        Denied = -1,
+        Granted = 0
+    }
+
+    [Flags]
+    public enum ApplicationInfoFlags
+    {
+        Debuggable = 2
+    }
+
+    public class ApplicationInfo : Java.Lang.Object
+    {
+        public ApplicationInfoFlags Flags { get; internal set; }
+    }
+}
+
+namespace Android
+{
+    public static class Manifest
+    {
+        public static class Permission
+        {
+            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
+            public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+            public const string AccessNetworkState = "android.permission.ACCESS_NETWORK_STATE";
+            public const string AccessWifiState = "android.permission.ACCESS_WIFI_STATE";
+            public const string Bluetooth = "android.permission.BLUETOOTH";
+            public const string BluetoothAdmin = "android.permission.BLUETOOTH_ADMIN";
+            public const string Camera = "android.permission.CAMERA";
+            public const string Internet = "android.permission.INTERNET";
+            public const string ModifyAudioSettings = "android.permission.MODIFY_AUDIO_SETTINGS";
+            public const string Nfc = "android.permission.NFC";
+            public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
+            public const string ReadUserDictionary = "android.permission.READ_USER_DICTIONARY";
+            public const string RecordAudio = "android.permission.RECORD_AUDIO";
+            public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
+            public const string WriteUserDictionary = "android.permission.WRITE_USER_DICTIONARY";
+        }
+    }
+}
+
+namespace Android.Provider
+{
+    public static class Settings
+    {
+        public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
+        public const string ActionNfcSettings = "android.settings.NFC_SETTINGS";
+    }
+}
