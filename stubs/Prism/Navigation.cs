@@ -149,6 +149,7 @@ namespace Prism.Navigation
                 }
             }
 
+            pages.OfType<NavigationPage>().ToList().ForEach(navigation => navigation.Popped += OnSystemGoBack);
             application.MainPage = pages[0];
             pages.ForEach(page => Invoke<INavigationAware>(page, p => p.OnNavigatedTo(parameters)));
             if (old != null)
@@ -182,7 +183,24 @@ namespace Prism.Navigation
                 throw new InvalidOperationException("There is no page to go back to.");
             }
 
-            var popped = await navigation.PopAsync(false);
+            Page popped;
+            navigation.Popped -= OnSystemGoBack;
+            try
+            {
+                popped = await navigation.PopAsync(false);
+            }
+            finally
+            {
+                navigation.Popped += OnSystemGoBack;
+            }
+            GoneBack(navigation, popped, parameters);
+        }
+
+        /// <summary>The back key (or the navigation bar's back arrow) pops the page: the same calls as GoBackAsync.</summary>
+        private static void OnSystemGoBack(object sender, NavigationEventArgs e) => GoneBack((NavigationPage)sender, e.Page, new NavigationParameters());
+
+        private static void GoneBack(NavigationPage navigation, Page popped, INavigationParameters parameters)
+        {
             Invoke<INavigationAware>(popped, p => p.OnNavigatedFrom(parameters));
             Invoke<INavigationAware>(navigation.CurrentPage, p => p.OnNavigatedTo(parameters));
             Invoke<IDestructible>(popped, p => p.Destroy());
