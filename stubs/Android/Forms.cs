@@ -71,7 +71,12 @@ namespace Xamarin.Forms.Platform.Android
         {
             var main = application?.MainPage;
             var modal = main?.Navigation.ModalStack.LastOrDefault();
-            if (modal != null)
+            if (modal == null && main is FlyoutPage { IsPresented: true } flyout)
+            {
+                // The drawer closes first, as Android's drawer layout does.
+                flyout.IsPresented = false;
+            }
+            else if (modal != null)
             {
                 if (!modal.SendBackButtonPressed())
                 {
