@@ -40,13 +40,14 @@ namespace Android.OS
                 throw new InvalidOperationException("Only one Looper may be created per thread");
             }
             current = new Looper();
-            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(current));
         }
 
+        /// <summary>The UI thread: async continuations started on it come back to it.</summary>
         internal static void PrepareMainLooper()
         {
             Prepare();
             MainLooper = current;
+            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(current));
         }
 
         /// <summary>Runs the current thread's queue until the looper quits.</summary>
@@ -164,7 +165,6 @@ namespace Android.OS
         }
     }
 
-    /// <summary>Async continuations started on a looper thread come back to it, as on Android's UI thread.</summary>
     internal sealed class LooperSynchronizationContext : SynchronizationContext
     {
         private readonly Looper looper;
