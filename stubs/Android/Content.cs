@@ -81,15 +81,16 @@ namespace Android.Content
         public IList<string> GetStringArrayListExtra(string name) => extras.GetStringArrayList(name);
     }
 
+    /// <summary>Which intents an activity takes; the host dispatches without filtering.</summary>
     public class IntentFilter : Java.Lang.Object
     {
-        private readonly List<string> categories = new List<string>();
+        public IntentFilter(string action)
+        {
+        }
 
-        public IntentFilter(string action) => Action = action;
-
-        internal string Action { get; }
-
-        public void AddCategory(string category) => categories.Add(category);
+        public void AddCategory(string category)
+        {
+        }
     }
 
     public class DialogClickEventArgs : EventArgs

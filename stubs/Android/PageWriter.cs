@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using Android.Content;
 using Android.Host;
+using AndroidX.Fragment.App;
 using ITemplatedItemsView = Xamarin.Forms.ITemplatedItemsView<Xamarin.Forms.Cell>;
 using Registrar = Xamarin.Forms.Internals.Registrar;
 
@@ -145,7 +146,9 @@ namespace Xamarin.Forms.Platform.Android
                     Platform.SetRenderer(native, renderer);
                     Live.Add(renderer);
                 }
-                writer.Line(native is WebView ? "web page" : "native", native is WebView { Source: UrlWebViewSource source } ? source.Url : native.GetType().Name);
+                var hidden = context is FragmentActivity activity && activity.SupportFragmentManager.Containers.TryGetValue(renderer.View.Id, out var fragment)
+                    && fragment.IsHidden ? " (hidden)" : string.Empty;
+                writer.Line(native is WebView ? "web page" : "native", (native is WebView { Source: UrlWebViewSource source } ? source.Url : native.GetType().Name) + hidden);
                 return;
             }
             if (element is View tappable && Tappable(tappable))
