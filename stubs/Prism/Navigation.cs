@@ -89,6 +89,9 @@ namespace Prism.Navigation
             }
         }
 
+        /// <summary>Set while GoBackAsync pops, so that the pop is not taken for the back key.</summary>
+        private static bool goingBack;
+
         private static async Task<INavigationResult> Run(Func<Task> navigation)
         {
             try
@@ -184,20 +187,26 @@ namespace Prism.Navigation
             }
 
             Page popped;
-            navigation.Popped -= OnSystemGoBack;
+            goingBack = true;
             try
             {
                 popped = await navigation.PopAsync(false);
             }
             finally
             {
-                navigation.Popped += OnSystemGoBack;
+                goingBack = false;
             }
             GoneBack(navigation, popped, parameters);
         }
 
         /// <summary>The back key (or the navigation bar's back arrow) pops the page: the same calls as GoBackAsync.</summary>
-        private static void OnSystemGoBack(object sender, NavigationEventArgs e) => GoneBack((NavigationPage)sender, e.Page, new NavigationParameters());
+        private static void OnSystemGoBack(object sender, NavigationEventArgs e)
+        {
+            if (!goingBack)
+            {
+                GoneBack((NavigationPage)sender, e.Page, new NavigationParameters());
+            }
+        }
 
         private static void GoneBack(NavigationPage navigation, Page popped, INavigationParameters parameters)
         {
