@@ -2,7 +2,9 @@
 // lifecycle calls the host makes, dialogs shown on the screen, pending intents and fragments.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
+using Android.Content.PM;
 using Android.Host;
 using Android.OS;
 
@@ -48,6 +50,14 @@ namespace Android.App
         public void FinishAndRemoveTask() => AppHost.FinishTask();
 
         public void RunOnUiThread(Action action) => Looper.MainLooper.Run(action);
+
+        /// <summary>The host answers at once, granting what the manifest declares.</summary>
+        public void RequestPermissions(string[] permissions, int requestCode) => Looper.MainLooper.Post(()
+            => OnRequestPermissionsResult(requestCode, permissions, permissions.Select(CheckCallingOrSelfPermission).ToArray()));
+
+        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+        }
 
         /// <summary>Back key: leaves the activity.</summary>
         public virtual void OnBackPressed() => Finish();

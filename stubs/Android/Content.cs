@@ -1,7 +1,10 @@
 // Stand-in for Android.Content, Android.Content.PM, Android.Manifest and Android.Provider:
-// contexts, intents and the permissions the app's manifest declares.
+// contexts, intents, the permissions and version the app's manifest declares, and the phone's settings.
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
+using Android.Content;
 using Android.Content.PM;
 using Android.Host;
 using Android.OS;
@@ -17,6 +20,10 @@ namespace Android.Content
 
         public string PackageName => AppHost.Manifest.PackageName;
 
+        public PackageManager PackageManager { get; } = new PackageManager();
+
+        public ContentResolver ContentResolver { get; } = new ContentResolver();
+
         /// <summary>The phone's system services, by name.</summary>
         public Java.Lang.Object GetSystemService(string name) => AppHost.SystemService(name);
 
@@ -25,6 +32,11 @@ namespace Android.Content
             => AppHost.Manifest.Declares(permission) ? Permission.Granted : Permission.Denied;
 
         public void StartActivity(Intent intent) => AppHost.StartActivity(intent, null, -1);
+    }
+
+    /// <summary>Reads the system settings (Android.Provider.Settings).</summary>
+    public sealed class ContentResolver : Java.Lang.Object
+    {
     }
 
     [Flags]
@@ -119,6 +131,27 @@ namespace Android.Content.PM
     {
         public ApplicationInfoFlags Flags { get; internal set; }
     }
+
+    [Flags]
+    public enum PackageInfoFlags
+    {
+    }
+
+    public sealed class PackageManager : Java.Lang.Object
+    {
+        /// <summary>Only the app itself is installed.</summary>
+        public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags) => packageName == AppHost.Manifest.PackageName
+            ? AppHost.Manifest.PackageInfo
+            : throw new Java.Lang.Exception("package not found: " + packageName);
+    }
+
+    /// <summary>The version the app's manifest declares.</summary>
+    public sealed class PackageInfo : Java.Lang.Object
+    {
+        public string VersionName { get; internal set; }
+
+        public long LongVersionCode { get; internal set; }
+    }
 }
 
 namespace Android
@@ -152,5 +185,23 @@ namespace Android.Provider
     {
         public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
         public const string ActionNfcSettings = "android.settings.NFC_SETTINGS";
+
+        public static class Secure
+        {
+            public const string AndroidId = "android_id";
+
+            /// <summary>The phone's id: the same on every run on this machine.</summary>
+            public static string GetString(ContentResolver resolver, string name) => name == AndroidId
+                ? Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(Environment.MachineName)), 0, 8).ToLowerInvariant()
+                : null;
+        }
+
+        public static class Global
+        {
+            public const string DeviceName = "device_name";
+
+            /// <summary>The phone is named like the machine it runs on.</summary>
+            public static string GetString(ContentResolver resolver, string name) => name == DeviceName ? Environment.MachineName : null;
+        }
     }
 }

@@ -126,6 +126,8 @@ namespace Android.Bluetooth
 
         internal bool Enabled { get; set; }
 
+        public bool IsEnabled => Enabled;
+
         /// <summary>Switches on a moment after the call, as the adapter does.</summary>
         public bool Enable()
         {

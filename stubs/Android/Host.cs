@@ -43,6 +43,8 @@ namespace Android.Host
                 var root = XDocument.Load(file).Root;
                 PackageName = (string)root.Attribute("package") ?? PackageName;
                 permissions.UnionWith(root.Elements("uses-permission").Select(e => (string)e.Attribute(AndroidNs + "name")));
+                PackageInfo.VersionName = (string)root.Attribute(AndroidNs + "versionName");
+                PackageInfo.LongVersionCode = (long?)root.Attribute(AndroidNs + "versionCode") ?? 0;
             }
             var debuggable = app.GetCustomAttribute<DebuggableAttribute>()?.IsJITTrackingEnabled == true;
             ApplicationInfo = new ApplicationInfo { Flags = debuggable ? ApplicationInfoFlags.Debuggable : 0 };
@@ -51,6 +53,8 @@ namespace Android.Host
         public string PackageName { get; }
 
         public ApplicationInfo ApplicationInfo { get; }
+
+        public PackageInfo PackageInfo { get; } = new PackageInfo();
 
         public bool Declares(string permission) => permissions.Contains(permission);
     }

@@ -266,12 +266,19 @@ namespace Android.OS
         Tiramisu = 33
     }
 
+    /// <summary>The phone this host plays.</summary>
     public static class Build
     {
+        public static string Manufacturer => "stubs";
+
+        public static string Model => "Phone";
+
         public static class VERSION
         {
             /// <summary>The phone plays Android 13.</summary>
             public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+
+            public static string Release => "13";
         }
     }
 }

@@ -1,6 +1,7 @@
-// Stand-in for Xam.Plugin.DeviceInfo: the device values the app reads, set by the host.
-using System;
-using System.Reflection;
+// Stand-in for Xam.Plugin.DeviceInfo: the device values the app reads, taken from the Android host.
+using Android.App;
+using Android.OS;
+using Android.Provider;
 
 namespace Plugin.DeviceInfo.Abstractions
 {
@@ -21,21 +22,23 @@ namespace Plugin.DeviceInfo
 
     public class DeviceInfoImplementation
     {
-        public string DeviceName { get; set; } = Environment.MachineName;
+        public string DeviceName => Settings.Global.GetString(Application.Context.ContentResolver, Settings.Global.DeviceName);
 
-        public string Id { get; set; } = Environment.MachineName;
+        public string Id => Settings.Secure.GetString(Application.Context.ContentResolver, Settings.Secure.AndroidId);
 
-        public string AppVersion { get; set; } = Assembly.GetEntryAssembly()?.GetName().Version?.ToString(3) ?? "1.0.0";
+        public string AppVersion => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionName;
 
-        public Platform Platform { get; set; } = Platform.Android;
+        public string AppBuild => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).LongVersionCode.ToString();
 
-        public string Version { get; set; } = Environment.OSVersion.Version.ToString();
+        public Platform Platform => Platform.Android;
 
-        public Idiom Idiom { get; set; } = Idiom.Phone;
+        public string Version => Build.VERSION.Release;
 
-        public string Manufacturer { get; set; } = string.Empty;
+        public Idiom Idiom => Idiom.Phone;
 
-        public string Model { get; set; } = string.Empty;
+        public string Manufacturer => Build.Manufacturer;
+
+        public string Model => Build.Model;
     }
 
     public static class CrossDeviceInfo
