@@ -18,7 +18,6 @@ namespace Plugin.BLE.Abstractions.Contracts
 {
     public enum BluetoothState
     {
-        Unknown,
         On,
         Off
     }

@@ -35,7 +35,7 @@ namespace Plugin.BLE
         /// <summary>How often a device in range advertises itself while a scan runs.</summary>
         private const int AdvertisingInterval = 500;
 
-        private readonly Sc502Checker checker = new Sc502Checker();
+        private readonly Sc502Checker checker = Sc502Checker.Instance;
         private CancellationTokenSource scan;
 
         public event EventHandler ScanTimeoutElapsed;

@@ -23,7 +23,6 @@ namespace Plugin.BLE
         private const int WaitNotifyInterval = 3000;
         private const int BreathWaitLimit = 60000;
 
-        private static Sc502Checker current;
         private readonly Characteristic notify;
         private readonly Characteristic command;
         private CancellationTokenSource measuring;
@@ -33,12 +32,14 @@ namespace Plugin.BLE
 
         static Sc502Checker() => Screen.AddCommand("blow", Blow);
 
-        public Sc502Checker()
+        private Sc502Checker()
         {
-            current = this;
             notify = new Characteristic(Guid.Parse("d68c0002-a21b-11e5-8cb8-0002a5d5c51b"), false, null);
             command = new Characteristic(Guid.Parse("d68c0003-a21b-11e5-8cb8-0002a5d5c51b"), true, Command);
         }
+
+        /// <summary>The one checker in range of the phone.</summary>
+        public static Sc502Checker Instance { get; } = new Sc502Checker();
 
         public Guid Id { get; } = Guid.Parse("00000000-0000-0000-0000-c0a8502502a1");
 
@@ -83,7 +84,7 @@ namespace Plugin.BLE
             {
                 throw new ScreenException("blow a value in mg/L from 0.00 to 9.99");
             }
-            if (current?.breath?.TrySetResult(mgPerLitre) != true)
+            if (Instance.breath?.TrySetResult(mgPerLitre) != true)
             {
                 throw new ScreenException("the alcohol checker is not waiting for a breath");
             }

@@ -1,5 +1,6 @@
 // Stand-in for Xam.Plugin.DeviceInfo: the device values the app reads, taken from the Android host.
 using Android.App;
+using Android.Content.PM;
 using Android.OS;
 using Android.Provider;
 
@@ -26,9 +27,9 @@ namespace Plugin.DeviceInfo
 
         public string Id => Settings.Secure.GetString(Application.Context.ContentResolver, Settings.Secure.AndroidId);
 
-        public string AppVersion => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).VersionName;
+        public string AppVersion => Package.VersionName;
 
-        public string AppBuild => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0).LongVersionCode.ToString();
+        public string AppBuild => Package.LongVersionCode.ToString();
 
         public Platform Platform => Platform.Android;
 
@@ -39,6 +40,8 @@ namespace Plugin.DeviceInfo
         public string Manufacturer => Build.Manufacturer;
 
         public string Model => Build.Model;
+
+        private static PackageInfo Package => Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, 0);
     }
 
     public static class CrossDeviceInfo

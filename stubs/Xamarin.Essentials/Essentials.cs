@@ -71,12 +71,11 @@ namespace Xamarin.Essentials
 
             public async Task<PermissionStatus> RequestAsync()
             {
-                var permissions = RuntimePermissions();
-                if (Status(permissions.Select(Application.Context.CheckCallingOrSelfPermission)) == PermissionStatus.Granted)
+                if (await CheckStatusAsync() == PermissionStatus.Granted)
                 {
                     return PermissionStatus.Granted;
                 }
-                return Status(await Platform.RequestPermissionsAsync(permissions));
+                return Status(await Platform.RequestPermissionsAsync(RuntimePermissions()));
             }
 
             private string[] RuntimePermissions() => RequiredPermissions.Where(p => p.isRuntime).Select(p => p.androidPermission).ToArray();
