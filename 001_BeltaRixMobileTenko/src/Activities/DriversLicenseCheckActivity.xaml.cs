@@ -285,7 +285,7 @@ namespace BeltaRix.MobileTenko.Activities
             {
                 // Success shows an empty string unless the process data records that a licence is
                 // held.
-                return TenkoManager.ProcessData.License == Enums.LicensePossession.LicenseHeld ? "確認済み" : string.Empty;
+                return TenkoManager.ProcessData.License == Enums.LicensePossession.Carry ? "確認済み" : string.Empty;
             }
             else
             {

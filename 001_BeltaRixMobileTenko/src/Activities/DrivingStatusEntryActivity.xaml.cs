@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BeltaRix.MobileTenko.Component;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Data;

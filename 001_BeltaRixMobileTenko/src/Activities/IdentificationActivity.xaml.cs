@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BeltaRix.MobileTenko.Component;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Models;

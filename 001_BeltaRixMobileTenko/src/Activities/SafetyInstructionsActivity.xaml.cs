@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using BeltaRix.MobileTenko.Component;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Models;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BeltaRix.MobileTenko.Component;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Models;
@@ -73,7 +72,7 @@ namespace BeltaRix.MobileTenko.Activities
             var processData = this.TenkoManager.ProcessData;
 
             // Any inspection state other than Done is reported as not approved.
-            if (processData.Inspection == Enums.StartupInspection.Done)
+            if (processData.Inspection == Enums.StartupInspection.Implemented)
             {
                 yield return new ExecutionResult
                 {

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using BeltaRix.MobileTenko.Component;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Models;
 using BeltaRix.MobileTenko.Nfc;
-using BeltaRix.MobileTenko.Reactive;
 using BeltaRix.MobileTenko.ViewModels;
 using NLog;
 using Prism.Navigation;

@@ -1,5 +1,4 @@
 using System.Linq;
-using BeltaRix.MobileTenko.Component;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Enums;
@@ -83,7 +82,7 @@ namespace BeltaRix.MobileTenko.Activities
             {
                 // Only question patterns need an answer. Contacts that are only notices count as
                 // confirmed.
-                var questions = workContacts.Where(x => x.Pattern == WorkContactPattern.Question || x.Pattern == WorkContactPattern.MultipleQuestions);
+                var questions = workContacts.Where(x => x.Pattern == WorkContactPattern.Question || x.Pattern == WorkContactPattern.ItemSelection);
                 if (questions.Any())
                 {
                     // A question counts as answered when its selected answer is neither null nor

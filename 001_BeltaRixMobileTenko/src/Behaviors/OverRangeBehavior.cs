@@ -1,3 +1,4 @@
+using Prism.Behaviors;
 using Prism.Ioc;
 using Xamarin.Forms;
 

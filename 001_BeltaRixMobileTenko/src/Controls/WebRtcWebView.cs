@@ -339,7 +339,7 @@ namespace BeltaRix.MobileTenko.Controls
                 timers[ConnectDelayTimer].SetTimer(SystemConfig.WebRtcConnectDelay);
             }
             // 自動再接続?
-            else if (oldStatus == WebRtcStatus.Connected && newStatus < WebRtcStatus.Connected)
+            else if (oldStatus == WebRtcStatus.PeerConnected && newStatus < WebRtcStatus.PeerConnected)
             {
                 Logger.Info($"リモートの状態が接続状態から変化 {oldStatus}->{newStatus}");
                 // 自動再接続??
@@ -423,7 +423,7 @@ namespace BeltaRix.MobileTenko.Controls
 
                     // ステータスを要求中に変更
                     this.initialized = true;
-                    SetLocalWebRtcStatus(WebRtcStatus.Requesting);
+                    SetLocalWebRtcStatus(WebRtcStatus.SignalingClosed);
 
                     // 接続遅延用タイマーセット
                     Logger.Info($"ローカルカメラ再生開始検出 接続待機タイマー開始 [{SystemConfig.WebRtcConnectDelay}msec]");
@@ -451,7 +451,7 @@ namespace BeltaRix.MobileTenko.Controls
                     timers[ConnectTimeoutTimer].StopTimer();
 
                     Logger.Info($"シグナリングサーバ接続検出");
-                    SetLocalWebRtcStatus(WebRtcStatus.Waiting);
+                    SetLocalWebRtcStatus(WebRtcStatus.SignalingOpend);
                 }
                 else if (param == "reject")
                 {
@@ -476,7 +476,7 @@ namespace BeltaRix.MobileTenko.Controls
                 if (!remoteExit)
                 {
                     // ローカルステータスを更新
-                    SetLocalWebRtcStatus(WebRtcStatus.Requesting);
+                    SetLocalWebRtcStatus(WebRtcStatus.SignalingClosed);
 
                     // 自動再接続??
                     if (SystemConfig.AutoReconnectEnabled)
@@ -502,10 +502,10 @@ namespace BeltaRix.MobileTenko.Controls
                         await DisconnectAsync();
 
                         // 予期せぬConnect側の切断を検出
-                        SetLocalWebRtcStatus(WebRtcStatus.Requesting);
+                        SetLocalWebRtcStatus(WebRtcStatus.SignalingClosed);
                         // This reads the bound property, which SetLocalWebRtcStatus updates later
                         // on the main thread. It can therefore still show the value from before
-                        // the Requesting call just above.
+                        // the SignalingClosed call just above.
                         if (!remoteExit && LocalWebRtcStatus != WebRtcStatus.Reconnecting)
                         {
                             Logger.Info($"予期せぬピア切断を検出");
@@ -525,14 +525,14 @@ namespace BeltaRix.MobileTenko.Controls
 
                     Logger.Info($"ピア接続を検出");
                     // 正常検出
-                    SetLocalWebRtcStatus(WebRtcStatus.Connected);
+                    SetLocalWebRtcStatus(WebRtcStatus.PeerConnected);
                 }
             }
             // Data Channelメッセージを受信
             else if (message.StartsWith(DataChannelMesage))
             {
                 // On exit the control stops all timers and does not reconnect, leaving the call
-                // idle in Requesting.
+                // idle in SignalingClosed.
                 string status = message.Substring(DataChannelMesage.Length).Trim();
                 if (status == "exit") // 相手が終了したことを検出
                 {
@@ -545,7 +545,7 @@ namespace BeltaRix.MobileTenko.Controls
                     await DisconnectAsync();
 
                     // ステータスを要求中に変更
-                    SetLocalWebRtcStatus(WebRtcStatus.Requesting);
+                    SetLocalWebRtcStatus(WebRtcStatus.SignalingClosed);
 
                     // 全てのタイマーを停止
                     StopAllTimer();
@@ -697,7 +697,7 @@ namespace BeltaRix.MobileTenko.Controls
                     timers[OfferTimeoutTimer].StopTimer();
                     // 接続解除
                     await DisconnectAsync();
-                    SetLocalWebRtcStatus(WebRtcStatus.Requesting);
+                    SetLocalWebRtcStatus(WebRtcStatus.SignalingClosed);
                     Logger.Info("オファー要求タイムアウトを検出");
                     // 自動再接続??
                     if (SystemConfig.AutoReconnectEnabled)
@@ -735,7 +735,7 @@ namespace BeltaRix.MobileTenko.Controls
         {
             (int, int) size = (640,480);
 
-            if (parameter.VideoResolution == VideoResolution.QVGA)
+            if (parameter.VideoResolution == VideoResolution.Low)
             {
                 size.Item1 = 320;
                 size.Item2 = 240;
@@ -763,12 +763,12 @@ namespace BeltaRix.MobileTenko.Controls
         {
             (int, int) size = (12, 15);
 
-            if (parameter.VideoFrameRate == VideoFrameRate.Slow)
+            if (parameter.VideoFrameRate == VideoFrameRate.Low)
             {
                 size.Item1 = 5;
                 size.Item2 = 10;
             }
-            else if (parameter.VideoFrameRate == VideoFrameRate.Fast)
+            else if (parameter.VideoFrameRate == VideoFrameRate.High)
             {
                 size.Item1 = 24;
                 size.Item2 = 30;

@@ -1,3 +1,4 @@
+using BeltaRix.MobileTenko.Config;
 using BeltaRix.MobileTenko.Enums;
 using Prism.Services.Dialogs;
 using Reactive.Bindings;
@@ -32,9 +33,9 @@ namespace BeltaRix.MobileTenko.Dialogs
         {
             base.OnDialogOpened(parameters);
 
-            // The key is the name of CameraDialogViewModel.Switching, the same key OnOkTapped
+            // The key is the name of SystemConfig.Switching, the same key OnOkTapped
             // writes back, so opener and result share one parameter name.
-            var switching = parameters.GetValue<CameraOptions>(nameof(CameraDialogViewModel.Switching));
+            var switching = parameters.GetValue<CameraOptions>(nameof(SystemConfig.Switching));
 
             if (switching == CameraOptions.Front)
             {
@@ -52,7 +53,7 @@ namespace BeltaRix.MobileTenko.Dialogs
             var option = IsCheckedFront.Value ? CameraOptions.Front : CameraOptions.Rear;
             RequestClose(new DialogParameters
             {
-                { nameof(CameraDialogViewModel.Switching), option },
+                { nameof(SystemConfig.Switching), option },
             });
         }
     }

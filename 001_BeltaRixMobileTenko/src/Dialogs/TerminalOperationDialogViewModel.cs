@@ -1,6 +1,6 @@
 using BeltaRix.MobileTenko.Enums;
 using BeltaRix.MobileTenko.Models;
-using BeltaRix.MobileTenko.Models.Corporation;
+using static BeltaRix.MobileTenko.Models.Corporation;
 using Prism.Services.Dialogs;
 using Reactive.Bindings;
 using Reactive.Bindings.Extensions;

@@ -18,14 +18,14 @@ namespace BeltaRix.MobileTenko.Dialogs
             VideoFrameRates = new List<KeyValuePair<VideoFrameRate, string>>()
             {
                 new KeyValuePair<VideoFrameRate, string>(VideoFrameRate.Low, VideoFrameRate.Low.GetDescription()),
-                new KeyValuePair<VideoFrameRate, string>(VideoFrameRate.Mid, VideoFrameRate.Mid.GetDescription()),
+                new KeyValuePair<VideoFrameRate, string>(VideoFrameRate.Normal, VideoFrameRate.Normal.GetDescription()),
                 new KeyValuePair<VideoFrameRate, string>(VideoFrameRate.High, VideoFrameRate.High.GetDescription())
             };
 
             VideoResolutions = new List<KeyValuePair<VideoResolution, string>>()
             {
                 new KeyValuePair<VideoResolution, string>(VideoResolution.Low, VideoResolution.Low.GetDescription()),
-                new KeyValuePair<VideoResolution, string>(VideoResolution.Mid, VideoResolution.Mid.GetDescription()),
+                new KeyValuePair<VideoResolution, string>(VideoResolution.Normal, VideoResolution.Normal.GetDescription()),
                 new KeyValuePair<VideoResolution, string>(VideoResolution.High, VideoResolution.High.GetDescription())
             };
 

@@ -19,5 +19,10 @@ namespace BeltaRix.MobileTenko.Enums
         [Description("異常値チェック")]
         [Code("1")]
         AbnormalDetection = 0x01,
+        /// <summary>
+        /// 登録
+        /// </summary>
+        [Description("登録")]
+        Register = 0x02,
     }
 }

@@ -55,5 +55,11 @@ namespace BeltaRix.MobileTenko.Enums
         [Description("IT/遠隔")]
         [Code("99")]
         ItOrRemote = 0x63,
+
+        /// <summary>
+        /// 遠隔 (生体認証を実施していないため呼出不可)
+        /// </summary>
+        [Description("遠隔(生体認証なし)")]
+        RemoteBiocertification = 0x64,
     }
 }

@@ -164,7 +164,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             // GPS is checked first. When it is off, the error is reported and nothing else starts.
             if (!DependencyService.Get<ILocationService>().IsGpsEnabled)
             {
-                ReportCommunicationError(CommunicationErrors.BLE_GpsOff);
+                ReportCommunicationError(CommunicationErrors.GpsDisabled);
                 return;
             }
             //  Bluetooth設定状態確認し、OFFならON状態に変更
@@ -179,7 +179,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                 catch (Exception ex)
                 {
                     Logger.Error(ex, "Bluetooth状態変更失敗 OFF->ON");
-                    ReportCommunicationError(CommunicationErrors.BLE_On);
+                    ReportCommunicationError(CommunicationErrors.BluetoothDisabled);
                     return;
                 }
             }
@@ -204,7 +204,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             catch (Exception ex)
             {
                 Logger.Error(ex, "スキャンエラー");
-                ReportCommunicationError(CommunicationErrors.BLE_StartFailed);
+                ReportCommunicationError(CommunicationErrors.BluetoothScanError);
             }
         }
 
@@ -351,7 +351,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                         // failure.
                         isScanning = false;
                         Logger.Error(ex, "スキャンストップエラー");
-                        ReportCommunicationError(CommunicationErrors.BLE_StartFailed);
+                        ReportCommunicationError(CommunicationErrors.BluetoothScanError);
                         return;
                     }
                 }
@@ -363,7 +363,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                 {
                     isScanning = false;
                     Logger.Error(ex, "スキャンエラー");
-                    ReportCommunicationError(CommunicationErrors.BLE_StartFailed);
+                    ReportCommunicationError(CommunicationErrors.BluetoothScanError);
                 }
             }
         }
@@ -415,7 +415,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             if (DeviceStatus >= Status.Connected && DeviceStatus <= Status.BlowEnd)
             {
                 // 意図しない切断だった場合は通信障害を通知する
-                ReportCommunicationError(CommunicationErrors.BLE_BlowingError);
+                ReportCommunicationError(CommunicationErrors.BluetoothUnexpectedColosed);
             }
         }
 
@@ -434,18 +434,18 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                 {
                     // A return without exception but with the device still Disconnected is treated
                     // the same as a thrown connection failure.
-                    ReportCommunicationError(CommunicationErrors.BLE_ConnectionFailure);
+                    ReportCommunicationError(CommunicationErrors.BluetoothConnectError);
                 }
             }
             catch (DeviceConnectionException connectionEx)
             {
                 Logger.Error(connectionEx, $"デバイス接続失敗 {device.Name}:{device.Id}:{connectionEx.Message}");
-                ReportCommunicationError(CommunicationErrors.BLE_ConnectionFailure);
+                ReportCommunicationError(CommunicationErrors.BluetoothConnectError);
             }
             catch (Exception ex)
             {
                 Logger.Error(ex, $"デバイス接続失敗 {device.Name}:{device.Id}");
-                ReportCommunicationError(CommunicationErrors.BLE_ConnectionFailure);
+                ReportCommunicationError(CommunicationErrors.BluetoothConnectError);
             }
         }
 
@@ -563,7 +563,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                 var descriptor = await notifyCharacteristic.GetDescriptorAsync(Guid.Parse("00002902-0000-1000-8000-00805f9b34fb"));
                 await descriptor.WriteAsync(new byte[] { 0x02 });
                 // If the command characteristic is not writable, nothing is sent. The receive
-                // timer below is still armed, so the attempt ends in BLE_ReceiveTimeout after
+                // timer below is still armed, so the attempt ends in ReceiveTimedOut after
                 // 15000 ms.
                 if (writeCharacteristic.CanWrite)
                 {
@@ -575,8 +575,8 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             {
                 Logger.Error(ex, "書き込み失敗");
                 // Any failure in service discovery, subscription or writing is reported as
-                // BLE_Write.
-                ReportCommunicationError(CommunicationErrors.BLE_Write);
+                // BluetoothWriteError.
+                ReportCommunicationError(CommunicationErrors.BluetoothWriteError);
             }
         }
         /// <summary>
@@ -813,11 +813,11 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                 case ConnectTimer:
                     Logger.Error("接続タイムアウト");
                     isScanning = false;
-                    this.ReportCommunicationError(CommunicationErrors.BLE_ConnectTimeout);
+                    this.ReportCommunicationError(CommunicationErrors.BluetoothConnectError);
                     break;
                 case ReceiveTimer:
                     Logger.Error("受信タイムアウト");
-                    this.ReportCommunicationError(CommunicationErrors.BLE_ReceiveTimeout);
+                    this.ReportCommunicationError(CommunicationErrors.ReceiveTimedOut);
                     break;
                 default:
                     break;

@@ -140,7 +140,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
             {
                 // キャンセルしているので送出はしない
             }
-            catch (NfcExxception e) when (e.ErrorCode == CommunicationErrors.NFC_NoMifare)
+            catch (NfcExxception e) when (e.ErrorCode == CommunicationErrors.NfcReadError)
             {
                 // Mifare以外のカード
                 ReportStatus(Status.FailedResult);
@@ -197,13 +197,13 @@ namespace BeltaRix.MobileTenko.Devices.NFC
                 if (CrossNfc.IsSupported)
                 {
                     if (!CrossNfc.Current.IsAvailable)
-                        throw new NfcExxception(CommunicationErrors.NFC_IsAvailable);
+                        throw new NfcExxception(CommunicationErrors.NfcNotAvailable);
                     if (!CrossNfc.Current.IsEnabled)
-                        throw new NfcExxception(CommunicationErrors.NFC_IsEnabled);
+                        throw new NfcExxception(CommunicationErrors.NfcDisabled);
                 }
                 else
                 {
-                    throw new NfcExxception(CommunicationErrors.NFC_IsSuppotted);
+                    throw new NfcExxception(CommunicationErrors.NfcNotSupported);
                 }
 
                 var isCancel = false;
@@ -235,7 +235,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
                         // by default.
                         if (!mre.WaitOne(millisecondTimeout))
                         {
-                            throw new NfcExxception(CommunicationErrors.NFC_Timeout);
+                            throw new NfcExxception(CommunicationErrors.NfcReadTimeout);
                         }
                         // Being woken with no licence and no cancellation means the callback
                         // delivered null. That case is reported as a non-Mifare card.
@@ -243,7 +243,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
                         {
                             if (!isCancel)
                             {
-                                throw new NfcExxception(CommunicationErrors.NFC_NoMifare);
+                                throw new NfcExxception(CommunicationErrors.NfcReadError);
                             }
                             else
                             {
@@ -264,7 +264,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
                         // and wrapped, so callers only ever see NfcExxception or
                         // OperationCanceledException.
                         Logger.Error(ex, "その他のエラー");
-                        throw new NfcExxception(CommunicationErrors.NFC_Exception, ex);
+                        throw new NfcExxception(CommunicationErrors.NfcOtherError, ex);
                     }
                     finally
                     {

@@ -7,9 +7,6 @@ using BeltaRix.MobileTenko.Devices.Alcohol;
 using BeltaRix.MobileTenko.Enums;
 using BeltaRix.MobileTenko.Extensions;
 using BeltaRix.MobileTenko.Models;
-using BeltaRix.MobileTenko.PageDialog;
-using BeltaRix.MobileTenko.Resources.Strings;
-using BeltaRix.MobileTenko.Settings;
 using BeltaRix.MobileTenko.Transactions;
 using BeltaRix.MobileTenko.Views;
 using Prism;
@@ -123,12 +120,12 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMaintenance
                 string messageId = string.Empty;
                 switch (checkType)
                 {
-                    case AlcDetectCheckTypes.Normal:
+                    case AlcDetectCheckTypes.NormalDetection:
                         TestText.Value = "酒気を帯びていない状態で使用した場合にアルコールを検知しないことを確認します。";
                         Message.Value = "測定開始ボタンを押してください。";
                         messageId = "I4549";
                         break;
-                    case AlcDetectCheckTypes.Abnormal:
+                    case AlcDetectCheckTypes.AbnormalDetection:
                         TestText.Value = "アルコールを検知することを確認します。";
                         Message.Value = "アルコールを含有する液体を口内に噴霧して、測定を開始してください。";
                         messageId = "I4550";

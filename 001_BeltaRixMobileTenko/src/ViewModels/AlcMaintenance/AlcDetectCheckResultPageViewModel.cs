@@ -72,13 +72,13 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMaintenance
                 // other type leaves pageName empty and navigates to the bare navigation page.
                 switch (checkType)
                 {
-                    case AlcDetectCheckTypes.Normal:
+                    case AlcDetectCheckTypes.NormalDetection:
                         // 検知確認(異常動作)画面に遷移
                         pageName = "AlcDetectCheckPage";
                         param.Add("alcMenteRireki", alcMenteRireki);
-                        param.Add("alcDetectCheckType", AlcDetectCheckTypes.Abnormal);
+                        param.Add("alcDetectCheckType", AlcDetectCheckTypes.AbnormalDetection);
                         break;
-                    case AlcDetectCheckTypes.Abnormal:
+                    case AlcDetectCheckTypes.AbnormalDetection:
                         // アルコール保守結果確認画面に遷移
                         pageName = "AlcMenteResultPage";
                         param.Add("alcMenteRireki", alcMenteRireki);
@@ -242,12 +242,12 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMaintenance
                     // 検知確認の種別で正常範囲内フラグを設定する
                     switch (checkType)
                     {
-                        case AlcDetectCheckTypes.Normal:
+                        case AlcDetectCheckTypes.NormalDetection:
                             // Only an exact 0.00 passes the clean-breath check; for example 0.01
                             // counts as alcohol detected.
                             isNormal = measureValue == 0M;
                             break;
-                        case AlcDetectCheckTypes.Abnormal:
+                        case AlcDetectCheckTypes.AbnormalDetection:
                             // Any positive value passes the alcohol-positive check; for example
                             // 0.01 is enough.
                             isNormal = measureValue > 0M;
@@ -263,10 +263,10 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMaintenance
                         // 検知確認の種別でアルコール保守履歴に正常異常を設定する
                         switch (checkType)
                         {
-                            case AlcDetectCheckTypes.Normal:
+                            case AlcDetectCheckTypes.NormalDetection:
                                 alcMenteRireki.NormalDetection = "1";
                                 break;
-                            case AlcDetectCheckTypes.Abnormal:
+                            case AlcDetectCheckTypes.AbnormalDetection:
                                 alcMenteRireki.AbnormalDetection = "1";
                                 break;
                         }
@@ -293,12 +293,12 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMaintenance
                         // 検知確認の種別によってエラーかどうか判定
                         switch (checkType)
                         {
-                            case AlcDetectCheckTypes.Normal:
+                            case AlcDetectCheckTypes.NormalDetection:
                                 errorMessage = "アルコールを検知しました。";
                                 alcMenteRireki.NormalDetection = "0";
                                 messageId = "I4552";
                                 break;
-                            case AlcDetectCheckTypes.Abnormal:
+                            case AlcDetectCheckTypes.AbnormalDetection:
                                 errorMessage = "アルコールが検知できませんでした。";
                                 alcMenteRireki.AbnormalDetection = "0";
                                 messageId = "I4553";

@@ -72,7 +72,7 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMaintenance
                 param.Add("alcMenteRireki", alcMenteRireki);
                 // The breath checks always start with the clean (zero) measurement; the result
                 // screen then moves on to the alcohol-positive one.
-                param.Add("alcDetectCheckType", AlcDetectCheckTypes.Normal);
+                param.Add("alcDetectCheckType", AlcDetectCheckTypes.NormalDetection);
 
                 // 画面遷移
                 await NavigationService.NavigateAsync("/NavigationPage/AlcDetectCheckPage", param);

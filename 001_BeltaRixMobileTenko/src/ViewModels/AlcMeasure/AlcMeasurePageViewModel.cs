@@ -6,7 +6,6 @@ using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Activities;
-using BeltaRix.MobileTenko.CallTypeActivities;
 using BeltaRix.MobileTenko.Events;
 using BeltaRix.MobileTenko.Enums;
 using Prism.Commands;

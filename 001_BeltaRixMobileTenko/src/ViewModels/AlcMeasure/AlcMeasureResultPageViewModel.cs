@@ -6,10 +6,7 @@ using BeltaRix.MobileTenko.Core;
 using BeltaRix.MobileTenko.Data.ClientSokutei;
 using BeltaRix.MobileTenko.Models;
 using BeltaRix.MobileTenko.Net;
-using BeltaRix.MobileTenko.PageDialog;
-using BeltaRix.MobileTenko.Resources;
 using BeltaRix.MobileTenko.Services;
-using BeltaRix.MobileTenko.Settings;
 using Prism.Common;
 using Prism.Mvvm;
 using Prism.Navigation;
@@ -22,7 +19,6 @@ using System.Threading.Tasks;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using BeltaRix.MobileTenko.Enums;
-using BeltaRix.MobileTenko.Resources.Strings;
 using Acr.UserDialogs;
 
 
@@ -218,7 +214,7 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMeasure
 							Message.Value = "本人確認できませんでした。";
 							messageId = "I4513";
 						}
-						else if (alcCheckType == AlcoholCheckTypes.RecognizeFace)
+						else if (alcCheckType == AlcoholCheckTypes.FaceCheck)
 						{
 							Message.Value = "顔識別できませんでした。";
 							messageId = "I4514";

@@ -84,15 +84,15 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
                 TenkoBase destination = destinations[approach][0];
                 if (approach == Approach.Remote)
                 {
-                    // For a remote check, CallingTenko means face recognition passed and the call
-                    // may go ahead. FaceRecognition means it has not been done. Any other result
+                    // For a remote check, Remote means face recognition passed and the call may
+                    // go ahead. RemoteBiocertification means it has not been done. Any other result
                     // leaves approach unchanged.
                     var approachResult = await TenkoManager.CanCallApproach(approach, destinations[approach][0]);
-                    if (approachResult == Approach.CallingTenko)
+                    if (approachResult == Approach.Remote)
                     {
                         approach = approachResult;
                     }
-                    else if (approachResult == Approach.FaceRecognition)
+                    else if (approachResult == Approach.RemoteBiocertification)
                     {
                         //顔認証情報がないため、呼出できない旨のメッセージを出す
                         Logger.Error("遠隔点呼の要件を満たしていません。(生体認証)");
@@ -130,7 +130,7 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
                     ItButtonName.Value = await TenkoManager.GetApproachName();
                     IsItVisible.Value = true;
                 }
-                if (destinations[Approach.Telephone].Count > 0) IsCooperativeVisible.Value = true;
+                if (destinations[Approach.Tel].Count > 0) IsCooperativeVisible.Value = true;
 
                 // 配信官指示音声
                 await MessageSpeaker.SpeakAsync("I4535");
@@ -148,13 +148,12 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
                 if (approach == Approach.Remote)
                 {
                     var approachResult = await TenkoManager.CanCallApproach(approach, destinations[approach][0]);
-                    if (approachResult == Approach.CallingTenko)
+                    if (approachResult == Approach.Remote)
                     {
-                        // After this swap, destinations is looked up with CallingTenko rather than
-                        // Remote. The entry chosen depends on that key existing in the collection.
+                        // Remote: face recognition passed and the call may go ahead.
                         approach = approachResult;
                     }
-                    else if (approachResult == Approach.FaceRecognition)
+                    else if (approachResult == Approach.RemoteBiocertification)
                     {
                         //顔認証情報がないため、呼出できない旨のメッセージを出す
                         Logger.Error("遠隔点呼の要件を満たしていません。(生体認証)");

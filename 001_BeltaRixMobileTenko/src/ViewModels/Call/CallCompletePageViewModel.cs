@@ -55,7 +55,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
             {
                 this.Title = "電話点呼";
 
-                if (this.TenkoManager.ProcessData.CallType == CallTypes.PRE)
+                if (this.TenkoManager.ProcessData.CallType == CallTypes.Closing)
                 {
                     this.Message.Value = "点呼実績を送信しました。\n\n運行管理者の承諾を受けてください。";
                     await MessageSpeaker.SpeakAsync("I4541");
@@ -66,11 +66,11 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                     await MessageSpeaker.SpeakAsync("I4540");
                 }
             }
-            else if (this.TenkoManager.Corporation.ContractPlan == ContractPlan.FACECALL && !isClose)
+            else if (this.TenkoManager.Corporation.ContractPlan == ContractPlan.Lite && !isClose)
             {
                 this.Title = "対面点呼";
 
-                if (this.TenkoManager.ProcessData.CallType == CallTypes.PRE)
+                if (this.TenkoManager.ProcessData.CallType == CallTypes.Closing)
                 {
                     this.Message.Value = "点呼を受付けました。\n\n運行管理者の承諾を受けてください。";
                 }
@@ -89,11 +89,11 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                     // sets Message afterwards.
                     this.Message.Value = "点呼実績を送信しました。";
                 }
-                // CallTypes.PRE gets the end-of-day wording and all other call types get the
+                // CallTypes.Closing gets the end-of-day wording and all other call types get the
                 // departure wording.
-                if (this.TenkoManager.ProcessData.CallType == CallTypes.PRE)
+                if (this.TenkoManager.ProcessData.CallType == CallTypes.Closing)
                 {
-                    if (this.TenkoManager.ProcessData.FinalResult == FinalResult.NG)
+                    if (this.TenkoManager.ProcessData.FinalResult == FinalResult.NotAllowed)
                     {
                         this.Message.Value = "点呼異常が選択されました。";
                         await MessageSpeaker.SpeakAsync("I4054");
@@ -106,7 +106,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                 }
                 else
                 {
-                    if (this.TenkoManager.ProcessData.FinalResult == FinalResult.NG)
+                    if (this.TenkoManager.ProcessData.FinalResult == FinalResult.NotAllowed)
                     {
                         this.Message.Value = "点呼異常が選択されました。";
                         await MessageSpeaker.SpeakAsync("I4054");

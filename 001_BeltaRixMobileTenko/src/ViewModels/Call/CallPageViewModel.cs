@@ -11,11 +11,9 @@ using Reactive.Bindings;
 using Reactive.Bindings.Extensions;
 using Xamarin.Forms;
 using BeltaRix.MobileTenko.Const;
-using BeltaRix.MobileTenko.Models.Synchronize;
 using BeltaRix.MobileTenko.Extensions;
 using BeltaRix.MobileTenko.Enums;
 using System.Threading.Tasks;
-using BeltaRix.MobileTenko.Exceptions;
 using Prism.AppModel;
 using Acr.UserDialogs;
 using Prism.Common;
@@ -65,7 +63,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                 .AddTo(this.Disposable);
             this.WebRtcParameter = new ReactivePropertySlim<WebRtcParameter>()
                 .AddTo(this.Disposable);
-            this.RemoteWebRtcStatus = new ReactivePropertySlim<WebRtcStatus>(WebRtcStatus.None)
+            this.RemoteWebRtcStatus = new ReactivePropertySlim<WebRtcStatus>(WebRtcStatus.Initializing)
                 .AddTo(this.Disposable);
             this.LocalWebRtcStatus = new ReactivePropertySlim<WebRtcStatus>()
                 .AddTo(this.Disposable);

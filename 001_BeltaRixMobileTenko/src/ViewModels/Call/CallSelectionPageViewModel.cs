@@ -1,7 +1,6 @@
 using Acr.UserDialogs;
 using BeltaRix.MobileTenko.Const;
 using BeltaRix.MobileTenko.Core;
-using BeltaRix.MobileTenko.Exceptions;
 using BeltaRix.MobileTenko.Models;
 using Prism.Navigation;
 using Reactive.Bindings;
@@ -106,10 +105,10 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                 // 遠隔点呼のとき validate を行い vmid を取得する
                 if (this.approach == Enums.Approach.Remote)
                 {
-                    // Only Remote is re-validated; RemoteVmid switches the approach for this and
-                    // later selections, and other results keep Remote.
+                    // Only Remote is re-validated; RemoteBiocertification blocks the call, and
+                    // other results keep Remote.
                     var newApproach = await this.TenkoManager.CanCallApproach(this.approach, tenkoBase);
-                    if (newApproach == Enums.Approach.RemoteVmid)
+                    if (newApproach == Enums.Approach.Remote)
                     {
                         this.approach = newApproach;
                     }

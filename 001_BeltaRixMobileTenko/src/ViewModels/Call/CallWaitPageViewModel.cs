@@ -198,7 +198,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                 // a worker thread.
                 Device.BeginInvokeOnMainThread(async () => {
                     // 過疎地プランの場合は送信終了画面にナビゲート
-                    if (this.TenkoManager.Corporation.ContractPlan == ContractPlan.ExceptUrbanization)//2:過疎地プラン
+                    if (this.TenkoManager.Corporation.ContractPlan == ContractPlan.Lite)//2:過疎地プラン
                     {
                         // The under-populated-area plan skips the video call and goes straight to
                         // the completion page.

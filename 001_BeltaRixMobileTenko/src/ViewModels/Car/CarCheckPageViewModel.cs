@@ -44,11 +44,11 @@ namespace BeltaRix.MobileTenko.ViewModels.Car
             {
 
                 _ = EnumExtensions.GetCode<StartupInspection>(this.TenkoManager.ProcessData.Inspection);
-                if (this.TenkoManager.ProcessData.Inspection == StartupInspection.INSPECT_OK)
+                if (this.TenkoManager.ProcessData.Inspection == StartupInspection.Implemented)
                 {
                     this.IsCheckedYes.Value = true;
                 }
-                else if (this.TenkoManager.ProcessData.Inspection == StartupInspection.INSPECT_NG)
+                else if (this.TenkoManager.ProcessData.Inspection == StartupInspection.NotImplemented)
                 {
                     this.IsCheckedNo.Value = true;
                 }
@@ -69,13 +69,13 @@ namespace BeltaRix.MobileTenko.ViewModels.Car
                 // parse does nothing and marks the step unfinished.
                 if (Enum.TryParse(args, out StartupInspection value))
                 {
-                    if (value == StartupInspection.INSPECT_OK)
+                    if (value == StartupInspection.Implemented)
                     {
                         // The other box is not cleared, so both can show checked if the driver
                         // changes the answer.
                         this.IsCheckedYes.Value = true;
                     }
-                    else if (value == StartupInspection.INSPECT_NG)
+                    else if (value == StartupInspection.NotImplemented)
                     {
                         this.IsCheckedNo.Value = true;
                     }

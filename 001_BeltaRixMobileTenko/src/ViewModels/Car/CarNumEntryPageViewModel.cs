@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Threading.Tasks;
 using BeltaRix.MobileTenko.Const;
+using BeltaRix.MobileTenko.Core;
 using Acr.UserDialogs;
 using NLog;
 using Prism.Commands;

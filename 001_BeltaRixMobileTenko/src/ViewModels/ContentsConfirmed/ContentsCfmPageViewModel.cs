@@ -44,7 +44,7 @@ namespace BeltaRix.MobileTenko.ViewModels.ContentsConfirmed
                 this.Title = $"{TenkoManager.ProcessData.CallType.GetDescription()}点呼";
                 DriverName = new ReactivePropertySlim<string>(TenkoManager.ProcessData.Driver.Name).AddTo(Disposable);
                 CallButtonName = new ReactivePropertySlim<string>("ビデオ\r\n通話").AddTo(Disposable);
-                if (this.TenkoManager.Corporation.ContractPlan == ContractPlan.FACECALL) { CallButtonName.Value = "対面\r\n点呼"; }
+                if (this.TenkoManager.Corporation.ContractPlan == ContractPlan.Lite) { CallButtonName.Value = "対面\r\n点呼"; }
                 CloseButtonWidth = new ReactivePropertySlim<GridLength>(new GridLength(1, GridUnitType.Star)).AddTo(Disposable);
                 TenkoCloseEnabled = new ReactivePropertySlim<bool>(false).AddTo(Disposable);
                 // When closing is not allowed the close button's column shrinks to zero width
@@ -158,19 +158,19 @@ namespace BeltaRix.MobileTenko.ViewModels.ContentsConfirmed
                     // 点呼基地を選択
                     var tenkoBase = destinations[approach][0];
 
-                    // For this approach the manager decides what may be called: MANAGER_FACE
-                    // replaces the approach, FACE_AUTHENTICATION blocks the call, and any other
+                    // For this approach the manager decides what may be called: Remote
+                    // replaces the approach, RemoteBiocertification blocks the call, and any other
                     // result keeps the approach.
-                    if( approach == Approach.GA_FACE )
+                    if( approach == Approach.It )
                     {
                         //生体認証ロジック
                         var returnApproach = await this.TenkoManager.CanCallApproach(approach, destinations[approach][0]);
 
-                        if (returnApproach == Approach.MANAGER_FACE)
+                        if (returnApproach == Approach.Remote)
                         {
                             approach = returnApproach;
                         }
-                        else if(returnApproach == Approach.FACE_AUTHENTICATION)
+                        else if(returnApproach == Approach.RemoteBiocertification)
                         {
                             Logger.Error("遠隔点呼の要件を満たしていません。(生体認証)");
                             await UserDialogs.Instance.AlertAsync($"顔認証を実施していないため、呼出できません。", "エラー", "OK");

@@ -64,10 +64,10 @@ namespace BeltaRix.MobileTenko.ViewModels.License
         {
             try
             {
-                // Device-registered drivers are not scanned. The licence already held for the
+                // Drivers identified by their licence card are not scanned again. The licence already held for the
                 // driver is stored as a successful, device-measured result, and the page moves on
                 // to the result page.
-                if (TenkoManager.ProcessData.Driver.AuthType == AuthType.DeviceRegistration)
+                if (TenkoManager.ProcessData.Driver.AuthType == AuthType.License)
                 {
                     var result = new MeasureResult(Activity.Id)
                     {

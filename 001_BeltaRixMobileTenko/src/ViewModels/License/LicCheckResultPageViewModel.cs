@@ -131,7 +131,7 @@ namespace BeltaRix.MobileTenko.ViewModels.License
                 {
                     // Possession is recorded only for a licence read successfully and still valid;
                     // an expired licence never sets it.
-                    TenkoManager.ProcessData.License = LicensePossession.Possessed;
+                    TenkoManager.ProcessData.License = LicensePossession.Carry;
 
                     IsVisibleRetryCommand.Value = false;
                     IsVisibleNextCommand.Value = true;

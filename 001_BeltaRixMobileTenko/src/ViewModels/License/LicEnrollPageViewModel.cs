@@ -107,8 +107,8 @@ namespace BeltaRix.MobileTenko.ViewModels.License
             catch (NfcExxception ex)
             {
                 Logger.Error(ex, "NFCリーダーエラー");
-                // L4001 is reported without a retry; every other NFC error code allows retrying.
-                if (ex.ErrorCode == CommunicationErrors.L4001)
+                // NfcNotSupported (4001) is reported without a retry; every other NFC error code allows retrying.
+                if (ex.ErrorCode == CommunicationErrors.NfcNotSupported)
                 {
                     error = ex.ErrorCode.GetDescription();
                 }

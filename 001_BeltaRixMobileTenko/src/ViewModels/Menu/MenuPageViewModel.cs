@@ -168,7 +168,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Menu
             {
                 // 法人コード・拠点コード・点呼者コード
                 HojinCode = user.CorporationCode,
-                KyotenCode = SystemConfig.TerminalOperation == TerminalOperations.Offline ? user.PlaceCode : SystemConfig.BaseCode,
+                KyotenCode = SystemConfig.TerminalOperation == TerminalOperations.Portable ? user.PlaceCode : SystemConfig.BaseCode,
                 TenkenshaCode = user.EmployeeId,
 
             };
@@ -230,8 +230,8 @@ namespace BeltaRix.MobileTenko.ViewModels.Menu
 
             // The plan name is added only for the Second plan, and only when corporation data is
             // present.
-            if (this.TenkoManager.Corporation != null && this.TenkoManager.Corporation.ContractPlan == ContractPlan.Second)
-                builder.Append(" ").Append(ContractPlan.Second.GetDescription());
+            if (this.TenkoManager.Corporation != null && this.TenkoManager.Corporation.ContractPlan == ContractPlan.Lite)
+                builder.Append(" ").Append(ContractPlan.Lite.GetDescription());
 
             builder.Append(" ").Append("Ver.").Append(CrossDeviceInfo.Current.AppVersion);
             return builder.ToString();
@@ -280,7 +280,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Menu
         {
             UpdateCheckResult result = await DependencyService.Get<IAppUpdateService>().CreateChecker().CheckForUpdatesAsync();
 
-            if (result == UpdateCheckResult.Updated)
+            if (result == UpdateCheckResult.Success)
             {
                 Logger.Info("アプリ更新 成功 バージョン番号: " + CrossDeviceInfo.Current.AppBuild + " バージョン名: " + CrossDeviceInfo.Current.AppVersion);
                 // The title is rebuilt so that it shows the version number that is now running.
@@ -297,7 +297,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Menu
             {
                 Logger.Info("アプリ更新 失敗");
             }
-            else if (result == UpdateCheckResult.NoUpdateAvailable)
+            else if (result == UpdateCheckResult.NotAvailable)
             {
                 Logger.Info("アプリ更新 なし");
             }

@@ -106,8 +106,8 @@ namespace BeltaRix.MobileTenko.ViewModels.PhysicalCondition
             }
             else
             {
-                // A blank condition is saved as None, overwriting any earlier value.
-                TenkoManager.ProcessData.SleepingCondition = SleepingCondition.None;
+                // A blank condition is saved as no condition (0), overwriting any earlier value.
+                TenkoManager.ProcessData.SleepingCondition = default(SleepingCondition);
             }
 
             await NavigationService.NavigateAsync("PhysCondPage");

@@ -112,8 +112,8 @@ namespace BeltaRix.MobileTenko.ViewModels.Setting
         /// <returns></returns>
         private string GetTerminalOperationDetail()
         {
-            //点呼不実施の場合
-            if (SystemConfig.TerminalOperation == TerminalOperations.NoTenko)
+            //携帯端末の場合 (拠点なし)
+            if (SystemConfig.TerminalOperation == TerminalOperations.Portable)
                 return SystemConfig.TerminalOperation.GetDescription() + "として利用";
 
             //管理者の場合

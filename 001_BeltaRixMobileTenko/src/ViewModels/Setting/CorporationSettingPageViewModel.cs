@@ -67,7 +67,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Setting
                     //法人解除処理
                     //各種保存情報削除
                     SystemConfig.CorporationCode = string.Empty;
-                    SystemConfig.TerminalOperation = Enums.TerminalOperations.NoTenko;
+                    SystemConfig.TerminalOperation = Enums.TerminalOperations.Portable;
                     SystemConfig.BaseCode = string.Empty;
 
                     //個別に保存処理

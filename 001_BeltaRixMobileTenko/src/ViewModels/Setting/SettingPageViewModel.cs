@@ -167,7 +167,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Setting
                 {
                     // A user without the administrator role is sent back to a fresh settings page
                     // first, and then the alert is shown over it.
-                    if (user.Roles.Contains(Role.Administrator))
+                    if (user.Roles.Contains(Role.OperationManager))
                     {
                         await NavigationService.NavigateAsync("/NavigationPage/" + PageName.AdminSettingPage);
                     }

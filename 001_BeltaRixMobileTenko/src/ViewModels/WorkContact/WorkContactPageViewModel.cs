@@ -182,7 +182,7 @@ namespace BeltaRix.MobileTenko.ViewModels.WorkContact
                         break;
 
                     //画像のみ
-                    case WorkContactPattern.ImageOnly:
+                    case WorkContactPattern.ImageOnry:
                         IsVisibleImageOnlyView.Value = true;
                         await MessageSpeaker.SpeakAsync("I4528");
                         break;

@@ -215,7 +215,7 @@ namespace BeltaRix.MobileTenko.Views.WorkContact
                     // is hidden.
                     ans1 = question.Answers[0];
                     ans2 = question.Answers[1];
-                    if (question.ChoicesCount == BeltaRix.MobileTenko.Models.Question.Choices.ThreeChoices)
+                    if (question.ChoicesCount == BeltaRix.MobileTenko.Models.Question.Choices.Three)
                     {
                         ans3 = question.Answers[2];
                         isVisibleAns3 = true;

@@ -151,7 +151,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
                 Logger.Error(ex, "NFCリーダーエラー");
                 // Without an NFC reader a retry cannot succeed, so only other NFC errors allow a
                 // retry and ask the driver to read the licence again.
-                if (ex.ErrorCode != CommunicationErrors.NfcNotFound)
+                if (ex.ErrorCode != CommunicationErrors.NfcNotSupported)
                 {
                     //NFCない場合はリトライさせない
                     canRetry = true;
