@@ -13,24 +13,21 @@ namespace BeltaRix.MobileTenko.Views.WorkContact
             returnType: typeof(string),
             declaringType: typeof(QuestionView),
             defaultValue: default(string),
-            defaultBindingMode: BindingMode.OneWay,
-            propertyChanged: (b, o, n) => { (b as QuestionView).messageLabel.Text = n as string; });
+            defaultBindingMode: BindingMode.OneWay);
 
         public static readonly BindableProperty ImageSourceProperty = BindableProperty.Create(
             propertyName: "ImageSource",
             returnType: typeof(ImageSource),
             declaringType: typeof(QuestionView),
             defaultValue: default(ImageSource),
-            defaultBindingMode: BindingMode.OneWay,
-            propertyChanged: (b, o, n) => { (b as QuestionView).image.Source = n as ImageSource; });
+            defaultBindingMode: BindingMode.OneWay);
 
         public static readonly BindableProperty QuestionProperty = BindableProperty.Create(
             propertyName: "Question",
             returnType: typeof(Question),
             declaringType: typeof(QuestionView),
             defaultValue: default(Question),
-            defaultBindingMode: BindingMode.OneWay,
-            propertyChanged: (b, o, n) => { (b as QuestionView).OnQuestionPropertyChanged(n as Question); });
+            defaultBindingMode: BindingMode.OneWay);
 
         /// <summary>
         /// 回答ボタン押下時のコマンド(パラメータは回答内容)
@@ -81,31 +78,6 @@ namespace BeltaRix.MobileTenko.Views.WorkContact
         {
             get { return (ICommand)GetValue(CommandProperty); }
             set { SetValue(CommandProperty, value); }
-        }
-
-        /// <summary>
-        /// 回答毎にボタンを並べる
-        /// </summary>
-        private void OnQuestionPropertyChanged(Question question)
-        {
-            answerButtons.Children.Clear();
-            if (question == null)
-            {
-                return;
-            }
-            foreach (var answer in question.Answers)
-            {
-                var button = new Button { Text = answer, WidthRequest = 120, HeightRequest = 60 };
-                button.Clicked += (s, e) =>
-                {
-                    var command = Command;
-                    if (command != null && command.CanExecute(answer))
-                    {
-                        command.Execute(answer);
-                    }
-                };
-                answerButtons.Children.Add(button);
-            }
         }
     }
 }
