@@ -3,6 +3,12 @@
 namespace BeltaRix.MobileTenko.Droid {
 	public partial class Resource {
 		
+		public partial class Layout {
+			
+			// aapt resource value: 0x7f0c0000
+			public const int activity_splash = 2131492864;
+		}
+		
 		public partial class Styleable {
 			
 			private Styleable() {

@@ -13,6 +13,8 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ActivityAttribute : Attribute
     {
+        public LaunchMode LaunchMode { get; set; }
+
         public bool MainLauncher { get; set; }
 
         public bool NoHistory { get; set; }
@@ -137,20 +139,86 @@ namespace AndroidX.Fragment.App
 {
     public class FragmentActivity : Android.App.Activity
     {
-        public FragmentManager SupportFragmentManager { get; } = new FragmentManager();
+        public FragmentActivity() => SupportFragmentManager = new FragmentManager(this);
+
+        public FragmentManager SupportFragmentManager { get; }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            SupportFragmentManager.DispatchState();
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            SupportFragmentManager.DispatchState();
+        }
     }
 
+    /// <summary>A fragment in a container of its activity: resumed while it is there and the activity is resumed.</summary>
     public class Fragment : Java.Lang.Object
     {
         public bool IsHidden { get; internal set; }
+
+        public bool IsResumed { get; private set; }
+
+        public FragmentActivity Activity { get; internal set; }
+
+        public Context Context => Activity;
+
+        public virtual void OnResume()
+        {
+        }
+
+        public virtual void OnPause()
+        {
+        }
+
+        internal void MoveTo(bool resumed)
+        {
+            if (resumed != IsResumed)
+            {
+                IsResumed = resumed;
+                (resumed ? (Action)OnResume : OnPause)();
+            }
+        }
     }
 
     /// <summary>Keeps the fragment shown in each container view.</summary>
     public class FragmentManager : Java.Lang.Object
     {
+        private readonly FragmentActivity activity;
+
+        internal FragmentManager(FragmentActivity activity) => this.activity = activity;
+
         internal Dictionary<int, Fragment> Containers { get; } = new Dictionary<int, Fragment>();
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
+
+        /// <summary>The fragment leaving the container is paused and detached; the one put in is attached and follows the activity.</summary>
+        internal void Replace(int containerViewId, Fragment fragment)
+        {
+            if (Containers.Remove(containerViewId, out var old))
+            {
+                old.MoveTo(false);
+                old.Activity = null;
+            }
+            if (fragment != null)
+            {
+                Containers[containerViewId] = fragment;
+                fragment.Activity = activity;
+                fragment.MoveTo(activity.Resumed);
+            }
+        }
+
+        internal void DispatchState()
+        {
+            foreach (var fragment in Containers.Values.ToList())
+            {
+                fragment.MoveTo(activity.Resumed);
+            }
+        }
     }
 
     /// <summary>Changes applied together on the UI thread after Commit.</summary>
@@ -163,17 +231,7 @@ namespace AndroidX.Fragment.App
 
         public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
         {
-            changes.Add(() =>
-            {
-                if (fragment == null)
-                {
-                    manager.Containers.Remove(containerViewId);
-                }
-                else
-                {
-                    manager.Containers[containerViewId] = fragment;
-                }
-            });
+            changes.Add(() => manager.Replace(containerViewId, fragment));
             return this;
         }
 

@@ -1,7 +1,9 @@
 // Stand-in for Android.Content, Android.Content.PM, Android.Manifest and Android.Provider:
-// contexts, intents, the permissions and version the app's manifest declares, and the phone's settings.
+// contexts, intents, the permissions and version the app's manifest declares, the app's assets (its
+// Assets folder beside the assembly) and the phone's settings.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Security.Cryptography;
 using System.Text;
 using Android.Content;
@@ -14,6 +16,7 @@ namespace Android.Content
     public abstract class Context : Java.Lang.Object
     {
         public const string BluetoothService = "bluetooth";
+        public const string CameraService = "camera";
         public const string LocationService = "location";
 
         public ApplicationInfo ApplicationInfo => AppHost.Manifest.ApplicationInfo;
@@ -23,6 +26,8 @@ namespace Android.Content
         public PackageManager PackageManager { get; } = new PackageManager();
 
         public ContentResolver ContentResolver { get; } = new ContentResolver();
+
+        public Res.AssetManager Assets { get; } = new Res.AssetManager();
 
         /// <summary>The phone's system services, by name.</summary>
         public Java.Lang.Object GetSystemService(string name) => AppHost.SystemService(name);
@@ -115,6 +120,12 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
+    public enum LaunchMode
+    {
+        Multiple = 0,
+        SingleTop = 1
+    }
+
     public enum Permission
     {
         Denied = -1,
@@ -151,6 +162,15 @@ namespace Android.Content.PM
         public string VersionName { get; internal set; }
 
         public long LongVersionCode { get; internal set; }
+    }
+}
+
+namespace Android.Content.Res
+{
+    /// <summary>The files the app ships as assets: the Assets folder beside its assembly.</summary>
+    public sealed class AssetManager : Java.Lang.Object
+    {
+        public Stream Open(string fileName) => File.OpenRead(Path.Combine(AppHost.Manifest.Folder, "Assets", fileName));
     }
 }
 

@@ -18,6 +18,7 @@ using Android.OS;
 using AndroidX.AppCompat.App;
 using AndroidX.Fragment.App;
 using Xamarin.Forms.Internals;
+using Xamarin.Forms.Platform.Android;
 using AView = Android.Views.View;
 using AViewGroup = Android.Views.ViewGroup;
 
@@ -30,10 +31,7 @@ namespace Xamarin.Forms
         {
         }
     }
-}
 
-namespace Xamarin.Forms.Platform.Android
-{
     public static class Forms
     {
         private static readonly object Subscriber = new object();
@@ -60,7 +58,10 @@ namespace Xamarin.Forms.Platform.Android
             IsInitialized = true;
         }
     }
+}
 
+namespace Xamarin.Forms.Platform.Android
+{
     public class FormsAppCompatActivity : AppCompatActivity
     {
         private Application application;

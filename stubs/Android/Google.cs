@@ -85,11 +85,16 @@ namespace Com.Google.Android.Play.Core.Appupdate
     public interface IAppUpdateManager
     {
         Task AppUpdateInfo { get; }
+
+        bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode);
     }
 
     /// <summary>What the store says of the installed version; this phone has no store, so no update is offered.</summary>
     public sealed class AppUpdateInfo : Java.Lang.Object
     {
+        public int UpdateAvailability() => Install.Model.UpdateAvailability.UpdateNotAvailable;
+
+        public bool IsUpdateTypeAllowed(int appUpdateType) => false;
     }
 
     public static class AppUpdateManagerFactory
@@ -99,6 +104,23 @@ namespace Com.Google.Android.Play.Core.Appupdate
         private sealed class AppUpdateManager : Java.Lang.Object, IAppUpdateManager
         {
             public Task AppUpdateInfo => new Task(new AppUpdateInfo());
+
+            public bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode) => false;
         }
+    }
+}
+
+namespace Com.Google.Android.Play.Core.Install.Model
+{
+    public static class UpdateAvailability
+    {
+        public const int UpdateNotAvailable = 1;
+        public const int UpdateAvailable = 2;
+    }
+
+    public static class AppUpdateType
+    {
+        public const int Flexible = 0;
+        public const int Immediate = 1;
     }
 }

@@ -37,7 +37,8 @@ namespace Android.Host
         public AppManifest(Assembly app)
         {
             PackageName = app.GetName().Name.ToLowerInvariant();
-            var file = Path.Combine(Path.GetDirectoryName(app.Location), "AndroidManifest.xml");
+            Folder = Path.GetDirectoryName(app.Location);
+            var file = Path.Combine(Folder, "AndroidManifest.xml");
             if (File.Exists(file))
             {
                 var root = XDocument.Load(file).Root;
@@ -51,6 +52,9 @@ namespace Android.Host
         }
 
         public string PackageName { get; }
+
+        /// <summary>Where the app is installed: its assembly's folder.</summary>
+        public string Folder { get; }
 
         public ApplicationInfo ApplicationInfo { get; }
 
@@ -74,6 +78,7 @@ namespace Android.Host
         public static Java.Lang.Object SystemService(string name) => name switch
         {
             Context.BluetoothService => Bluetooth.BluetoothManager.Instance,
+            Context.CameraService => Hardware.Camera2.CameraManager.Instance,
             Context.LocationService => Locations.LocationManager.Instance,
             _ => null
         };
@@ -81,7 +86,8 @@ namespace Android.Host
         public static void StartActivity(Intent intent, Activity caller, int requestCode) => Looper.MainLooper.Post(() =>
         {
             var top = Top;
-            if (top != null && !top.IsFinishing && top.GetType() == intent.Component && intent.Flags.HasFlag(ActivityFlags.SingleTop))
+            if (top != null && !top.IsFinishing && top.GetType() == intent.Component
+                && (intent.Flags.HasFlag(ActivityFlags.SingleTop) || top.GetType().GetCustomAttribute<ActivityAttribute>()?.LaunchMode == LaunchMode.SingleTop))
             {
                 Pause(top);
                 top.NewIntent(intent);

@@ -157,6 +157,15 @@ namespace Java.Nio
 
         public int Limit() => limit;
 
+        public int Remaining() => limit - position;
+
+        public ByteBuffer Get(byte[] dst)
+        {
+            System.Array.Copy(Array, position, dst, 0, dst.Length);
+            position += dst.Length;
+            return this;
+        }
+
         public ByteBuffer Limit(int newLimit)
         {
             limit = newLimit;

@@ -1,6 +1,6 @@
-// Stand-in for Android.Views, Android.Widget, Android.Graphics, Android.Hardware (sensor rates and the
-// Camera2 callback types), Android.Util.Log and Android.Webkit: views without drawing; a web view whose
-// page is the user ("page MESSAGE" sends a console message from it).
+// Stand-in for Android.Views, Android.Widget, Android.Graphics, Android.Hardware (sensor rates),
+// Android.Util.Log and Android.Webkit: views without drawing, an orientation listener on a phone that
+// lies still; a web view whose page is the user ("page MESSAGE" sends a console message from it).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -77,6 +77,15 @@ namespace Android.Views
         }
 
         public abstract void OnOrientationChanged(int orientation);
+
+        /// <summary>The phone lies still, so no change of orientation is ever reported.</summary>
+        public void Enable()
+        {
+        }
+
+        public void Disable()
+        {
+        }
     }
 }
 
@@ -119,43 +128,6 @@ namespace Android.Hardware
         Game = 1,
         Ui = 2,
         Normal = 3
-    }
-}
-
-namespace Android.Hardware.Camera2
-{
-    public abstract class CameraCaptureSession : Java.Lang.Object
-    {
-        public abstract class CaptureCallback : Java.Lang.Object
-        {
-            public virtual void OnCaptureProgressed(CameraCaptureSession session, CaptureRequest request, CaptureResult partialResult)
-            {
-            }
-
-            public virtual void OnCaptureCompleted(CameraCaptureSession session, CaptureRequest request, TotalCaptureResult result)
-            {
-            }
-
-            public virtual void OnCaptureFailed(CameraCaptureSession session, CaptureRequest request, CaptureFailure failure)
-            {
-            }
-        }
-    }
-
-    public class CaptureRequest : Java.Lang.Object
-    {
-    }
-
-    public class CaptureResult : Java.Lang.Object
-    {
-    }
-
-    public class TotalCaptureResult : CaptureResult
-    {
-    }
-
-    public class CaptureFailure : Java.Lang.Object
-    {
     }
 }
 

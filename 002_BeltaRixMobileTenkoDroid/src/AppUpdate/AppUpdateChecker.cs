@@ -51,7 +51,7 @@ namespace BeltaRix.MobileTenko.Droid.AppUpdate
             activity.ActivityResult += MainActivity_ActivityResult;
             appUpdateOptionsTask.AddOnSuccessListener(new AppUpdateSuccessListener(appUpdateManager, activity,
                 requestUpdateCode: RequestUpdateCode,
-                onNoUpdateAvailableAction: () => taskCompletionSource.SetResult(UpdateCheckResult.NoUpdateAvailable)
+                onNoUpdateAvailableAction: () => taskCompletionSource.SetResult(UpdateCheckResult.NotAvailable)
             ));
 
             return await taskCompletionSource.Task;
@@ -78,10 +78,10 @@ namespace BeltaRix.MobileTenko.Droid.AppUpdate
                 {
                     // Ok means the user accepted the update.
                     case Result.Ok: // Result.Ok (-1)
-                        taskCompletionSource.SetResult(UpdateCheckResult.Available);
+                        taskCompletionSource.SetResult(UpdateCheckResult.Success);
                         break;
                     case Result.Canceled: // Result.Canceled (0)
-                        taskCompletionSource.SetResult(UpdateCheckResult.UserCanceled);
+                        taskCompletionSource.SetResult(UpdateCheckResult.Canceled);
                         break;
                     case Result.FirstUser: // Result.FirstUser (1)
                         break;

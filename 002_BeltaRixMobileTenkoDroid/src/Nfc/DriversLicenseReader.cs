@@ -3,6 +3,7 @@ using System.Linq;
 using Android.Nfc;
 using Android.Nfc.Tech;
 using BeltaRix.MobileTenko.Models;
+using BeltaRix.MobileTenko.Nfc;
 
 namespace BeltaRix.MobileTenko.Droid.Nfc
 {

@@ -1,0 +1,43 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+
+namespace BeltaRixMobileTenko.Tests
+{
+    /// <summary>
+    /// Runs the app as the README's start command does: the phone stand-in (stubs/Phone) launches the Android
+    /// part's launcher activity, in a process of its own with a data folder of its own, and plays a script.
+    /// </summary>
+    public static class Phone
+    {
+        public static (int ExitCode, string Screen) Run(string script, string dataFolder = null)
+        {
+            var folder = AppContext.BaseDirectory;
+            var start = new ProcessStartInfo("dotnet")
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                StandardOutputEncoding = Encoding.UTF8,
+                StandardInputEncoding = new UTF8Encoding(false)
+            };
+            foreach (var argument in new[] { "exec", Path.Combine(folder, "Phone.dll"), "--app", Path.Combine(folder, "BeltaRixMobileTenko.Droid.dll"),
+                "--data", dataFolder ?? Directory.CreateTempSubdirectory("tenko-phone").FullName })
+            {
+                start.ArgumentList.Add(argument);
+            }
+            using var process = Process.Start(start);
+            var screen = process.StandardOutput.ReadToEndAsync();
+            var errors = process.StandardError.ReadToEndAsync();
+            process.StandardInput.Write(script);
+            process.StandardInput.Close();
+            if (!process.WaitForExit(TimeSpan.FromMinutes(2)))
+            {
+                process.Kill(true);
+            }
+            process.WaitForExit();
+            return (process.ExitCode, screen.Result + errors.Result);
+        }
+    }
+}
