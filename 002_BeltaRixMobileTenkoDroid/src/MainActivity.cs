@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
+using BeltaRix.MobileTenko.Config;
 using BeltaRix.MobileTenko.Droid.Nfc;
 using BeltaRix.MobileTenko.Droid.Permissions;
 using BeltaRix.MobileTenko.Droid.Sound;
@@ -24,9 +25,9 @@ namespace BeltaRix.MobileTenko.Droid
     public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsAppCompatActivity
     {
         /// <summary>
-        /// アセットとして同梱し、アプリのデータフォルダに無ければコピーする構成ファイル
+        /// アセットとして同梱し、アプリのデータフォルダに無ければコピーする WebAPI 構成ファイル
         /// </summary>
-        private static readonly string[] ConfigFileNames = { "WebApiConfig.xml", "DeviceConfig.xml" };
+        private const string WebApiConfigFileName = "WebApiConfig.xml";
 
         /// <summary>
         /// MainActivity が起動中か（通知から起動された SplashActivity が参照する）
@@ -48,7 +49,7 @@ namespace BeltaRix.MobileTenko.Droid
         {
             base.OnCreate(savedInstanceState);
             IsRunning = true;
-            CopyConfigFiles();
+            CreateConfigFiles();
 
             CrossCurrentActivity.Current.Init(this, savedInstanceState);
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
@@ -94,22 +95,24 @@ namespace BeltaRix.MobileTenko.Droid
         }
 
         /// <summary>
-        /// 構成ファイルが無ければアセットからコピーする
+        /// 構成ファイルが無ければ作成する（WebAPI 構成はアセットから、デバイス構成は既定値で）
         /// </summary>
-        private void CopyConfigFiles()
+        private void CreateConfigFiles()
         {
             var folder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
-            foreach (var name in ConfigFileNames)
+            var webApiConfigPath = Path.Combine(folder, WebApiConfigFileName);
+            if (!File.Exists(webApiConfigPath))
             {
-                var path = Path.Combine(folder, name);
-                if (!File.Exists(path))
+                using (var asset = Assets.Open(WebApiConfigFileName))
+                using (var file = File.Create(webApiConfigPath))
                 {
-                    using (var asset = Assets.Open(name))
-                    using (var file = File.Create(path))
-                    {
-                        asset.CopyTo(file);
-                    }
+                    asset.CopyTo(file);
                 }
+            }
+            if (!File.Exists(Path.Combine(folder, DeviceConfig.ConfigFileName)))
+            {
+                DeviceConfig.CreateDefaultConfig();
+                DeviceConfig.Save();
             }
         }
     }

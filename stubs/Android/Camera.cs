@@ -1,13 +1,12 @@
 // Stand-in for Android.Hardware.Camera2 and Android.Media.ImageReader: a phone with a back camera ("0")
 // and a front camera ("1"). A camera sees a face while the user has given it an image ("camera FILE"):
 // a repeating request that detects faces then reports one, a frame every 150 ms; a still capture
-// delivers that file's bytes to its JPEG targets and uses the image up, and fails without one. Preview
-// frames carry no pixels. At the end, the Java.Lang members these values need.
+// delivers that file's bytes to its JPEG targets and uses the image up, waiting for one when none is
+// given. Preview frames carry no pixels. At the end, the Java.Lang members these values need.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Android.Graphics;
 using Android.Hardware.Camera2.Params;
@@ -169,10 +168,11 @@ namespace Android.Hardware.Camera2
             return id;
         }
 
-        /// <summary>A still capture: the image the user gave goes to the request's JPEG targets and is used up; without one the capture fails.</summary>
+        /// <summary>A still capture: the image the user gave goes to the request's JPEG targets and is used up; without one the capture waits for it.</summary>
         public int Capture(CaptureRequest request, CaptureCallback listener, Handler handler)
         {
-            handler.Post(() =>
+            var waiting = false;
+            void Shoot()
             {
                 if (!IsOpen)
                 {
@@ -181,18 +181,23 @@ namespace Android.Hardware.Camera2
                 var file = Devices.NextCameraImage;
                 if (file == null)
                 {
-                    Screen.Print("(the camera sees nothing: give it an image with camera FILE)");
-                    listener?.OnCaptureFailed(this, request, new CaptureFailure());
+                    if (!waiting)
+                    {
+                        waiting = true;
+                        Screen.Print("(the camera waits for an image: give it one with camera FILE)");
+                    }
+                    handler.PostDelayed(Shoot, FrameMillis);
                     return;
                 }
                 Devices.NextCameraImage = null;
                 var jpeg = File.ReadAllBytes(file);
-                foreach (var reader in request.Targets.Select(ImageReader.Of).Where(r => r?.ImageFormat == ImageFormatType.Jpeg))
+                foreach (var reader in request.Targets.Select(t => t.Reader).Where(r => r?.ImageFormat == ImageFormatType.Jpeg))
                 {
                     reader.Deliver(jpeg);
                 }
                 listener?.OnCaptureCompleted(this, request, new TotalCaptureResult(null));
-            });
+            }
+            handler.Post(Shoot);
             return Interlocked.Increment(ref sequence);
         }
 
@@ -280,7 +285,6 @@ namespace Android.Media
     /// <summary>Takes the images a capture delivers to its surface; the listener is told on its handler.</summary>
     public sealed class ImageReader : Java.Lang.Object
     {
-        private static readonly ConditionalWeakTable<Surface, ImageReader> Readers = new ConditionalWeakTable<Surface, ImageReader>();
         private IOnImageAvailableListener listener;
         private Handler handler;
         private Image latest;
@@ -288,7 +292,7 @@ namespace Android.Media
         private ImageReader(ImageFormatType format)
         {
             ImageFormat = format;
-            Readers.Add(Surface, this);
+            Surface = new Surface { Reader = this };
         }
 
         public interface IOnImageAvailableListener
@@ -298,7 +302,7 @@ namespace Android.Media
 
         public ImageFormatType ImageFormat { get; }
 
-        public Surface Surface { get; } = new Surface();
+        public Surface Surface { get; }
 
         public static ImageReader NewInstance(int width, int height, [GeneratedEnum] ImageFormatType format, int maxImages) => new ImageReader(format);
 
@@ -312,8 +316,6 @@ namespace Android.Media
 
         /// <summary>A closed reader takes no more images.</summary>
         public void Close() => listener = null;
-
-        internal static ImageReader Of(Surface surface) => Readers.TryGetValue(surface, out var reader) ? reader : null;
 
         internal void Deliver(byte[] data)
         {

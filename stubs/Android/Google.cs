@@ -120,7 +120,6 @@ namespace Com.Google.Android.Play.Core.Install.Model
 
     public static class AppUpdateType
     {
-        public const int Flexible = 0;
         public const int Immediate = 1;
     }
 }

@@ -86,8 +86,7 @@ namespace Android.Host
         public static void StartActivity(Intent intent, Activity caller, int requestCode) => Looper.MainLooper.Post(() =>
         {
             var top = Top;
-            if (top != null && !top.IsFinishing && top.GetType() == intent.Component
-                && (intent.Flags.HasFlag(ActivityFlags.SingleTop) || top.GetType().GetCustomAttribute<ActivityAttribute>()?.LaunchMode == LaunchMode.SingleTop))
+            if (top != null && !top.IsFinishing && top.GetType() == intent.Component && intent.Flags.HasFlag(ActivityFlags.SingleTop))
             {
                 Pause(top);
                 top.NewIntent(intent);

@@ -282,6 +282,8 @@ namespace Android.Views
 {
     public sealed class Surface : Java.Lang.Object
     {
+        /// <summary>The image reader whose surface this is, if any.</summary>
+        internal Media.ImageReader Reader { get; init; }
     }
 }
 
