@@ -1,0 +1,90 @@
+using System.IO;
+using System.Net.Http;
+using System.Text;
+using System.Xml.Linq;
+using Xunit;
+
+namespace BeltaRixMobileTenko.Tests
+{
+    /// <summary>
+    /// Registering the terminal to a corporation on the first start (法人認証), on the phone with a server
+    /// stand-in of each test's own.
+    /// </summary>
+    public class CorpAuthTests
+    {
+        private const string Login = "wait 法人認証\ntype 3 0001\ntype 5 9001\ntype 7 {0}\ntap ログイン\n";
+
+        [Fact]
+        public void AManagerRegistersTheTerminalAndTheNextStartOpensTheMenuWithThePlan()
+        {
+            using var server = new TenkoServerTests.Server();
+            Post(server, "hojinshosai/update/", "{\"hojin_code_match\":\"0001\",\"hojin_shosai_kubun_match\":\"0470\",\"mojiretsu_1\":\"2\"}");
+            var data = DataFolder(server);
+
+            var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + "wait 乗務前\nquit\n", data);
+
+            Assert.Equal(0, exitCode);
+            Assert.Contains("==== 点呼＋ Lite版 Ver.1.0 ====", screen);
+            Assert.Equal("0001", Setting(data, "SystemConfig.xml", "corporationCode"));
+            var terminalKey = Setting(data, "SystemInfo.xml", "TerminalKey");
+            Assert.Contains($"\"tanmatsu_key\":\"{terminalKey}\"", Post(server, "tanmatsu/find/", "{\"hojin_code_match\":\"0001\"}"));
+            Assert.Contains($"\"tanmatsu_key\":\"{terminalKey}\"", Post(server, "tanmatsujohorireki/find/", "{}"));
+
+            (exitCode, screen) = Phone.Run("wait 乗務前\nquit\n", data);
+
+            Assert.Equal(0, exitCode);
+            Assert.DoesNotContain("法人認証", screen);
+        }
+
+        [Fact]
+        public void AWrongPasswordShowsTheServersMessageAndSavesNothing()
+        {
+            using var server = new TenkoServerTests.Server();
+            var data = DataFolder(server);
+
+            var (exitCode, screen) = Phone.Run(string.Format(Login, "wrong") + "wait 違います\nquit\n", data);
+
+            Assert.Equal(0, exitCode);
+            Assert.Contains("1. label: 法人コード、社員IDまたはパスワードが違います。", screen);
+            Assert.Equal(string.Empty, Setting(data, "SystemConfig.xml", "corporationCode"));
+            Assert.False(File.Exists(Path.Combine(data, "SystemInfo.xml")));
+        }
+
+        [Fact]
+        public void AFailedTerminalRegistrationClearsTheCorporationCode()
+        {
+            using var server = new TenkoServerTests.Server();
+            // The users stay, but the corporation is no longer registered, so no terminal key is issued.
+            Post(server, "hojin/update/", "{\"hojin_code_match\":\"0001\",\"sakujo_flag\":\"1\"}");
+            var data = DataFolder(server);
+
+            var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + "wait 端末マスタの登録が失敗しました。\nanswer OK\nquit\n", data);
+
+            Assert.Equal(0, exitCode);
+            Assert.Equal(string.Empty, Setting(data, "SystemConfig.xml", "corporationCode"));
+            Assert.False(File.Exists(Path.Combine(data, "SystemInfo.xml")));
+            Assert.Equal("[]", Post(server, "tanmatsu/find/", "{}"));
+        }
+
+        /// <summary>A data folder whose WebApiConfig.xml points the app at the server.</summary>
+        private static string DataFolder(TenkoServerTests.Server server)
+        {
+            var data = Directory.CreateTempSubdirectory("tenko-phone").FullName;
+            File.WriteAllText(Path.Combine(data, "WebApiConfig.xml"),
+                File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "Assets", "WebApiConfig.xml")).Replace("http://127.0.0.1:5080/", server.Url));
+            return data;
+        }
+
+        private static string Setting(string data, string file, string name)
+        {
+            return XElement.Load(Path.Combine(data, file)).Element(name).Value;
+        }
+
+        private static string Post(TenkoServerTests.Server server, string path, string json)
+        {
+            using var http = new HttpClient();
+            var response = http.PostAsync(server.Url + path, new StringContent(json, Encoding.UTF8, "application/json")).Result;
+            return response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
+        }
+    }
+}
