@@ -19,7 +19,7 @@ namespace BeltaRixMobileTenko.Tests
         {
             using var server = new TenkoServerTests.Server();
             Post(server, "hojinshosai/update/", "{\"hojin_code_match\":\"0001\",\"hojin_shosai_kubun_match\":\"0470\",\"mojiretsu_1\":\"2\"}");
-            var data = DataFolder(server);
+            var data = Phone.DataFolder(server.Url);
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + "wait 乗務前\nquit\n", data);
 
@@ -40,7 +40,7 @@ namespace BeltaRixMobileTenko.Tests
         public void AWrongPasswordShowsTheServersMessageAndSavesNothing()
         {
             using var server = new TenkoServerTests.Server();
-            var data = DataFolder(server);
+            var data = Phone.DataFolder(server.Url);
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "wrong") + "wait 違います\nquit\n", data);
 
@@ -56,7 +56,7 @@ namespace BeltaRixMobileTenko.Tests
             using var server = new TenkoServerTests.Server();
             // The users stay, but the corporation is no longer registered, so no terminal key is issued.
             Post(server, "hojin/update/", "{\"hojin_code_match\":\"0001\",\"sakujo_flag\":\"1\"}");
-            var data = DataFolder(server);
+            var data = Phone.DataFolder(server.Url);
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + "wait 端末マスタの登録が失敗しました。\nanswer OK\nquit\n", data);
 
@@ -64,15 +64,6 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Equal(string.Empty, Setting(data, "SystemConfig.xml", "corporationCode"));
             Assert.False(File.Exists(Path.Combine(data, "SystemInfo.xml")));
             Assert.Equal("[]", Post(server, "tanmatsu/find/", "{}"));
-        }
-
-        /// <summary>A data folder whose WebApiConfig.xml points the app at the server.</summary>
-        private static string DataFolder(TenkoServerTests.Server server)
-        {
-            var data = Directory.CreateTempSubdirectory("tenko-phone").FullName;
-            File.WriteAllText(Path.Combine(data, "WebApiConfig.xml"),
-                File.ReadAllText(Path.Combine(System.AppContext.BaseDirectory, "Assets", "WebApiConfig.xml")).Replace("http://127.0.0.1:5080/", server.Url));
-            return data;
         }
 
         private static string Setting(string data, string file, string name)

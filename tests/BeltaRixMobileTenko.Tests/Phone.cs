@@ -39,5 +39,14 @@ namespace BeltaRixMobileTenko.Tests
             process.WaitForExit();
             return (process.ExitCode, screen.Result + errors.Result);
         }
+
+        /// <summary>A data folder of its own whose WebApiConfig.xml points the app at a server stand-in.</summary>
+        public static string DataFolder(string serverUrl)
+        {
+            var data = Directory.CreateTempSubdirectory("tenko-phone").FullName;
+            File.WriteAllText(Path.Combine(data, "WebApiConfig.xml"),
+                File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Assets", "WebApiConfig.xml")).Replace("http://127.0.0.1:5080/", serverUrl));
+            return data;
+        }
     }
 }
