@@ -109,7 +109,7 @@ namespace TenkoServer
             await context.Response.WriteAsync(TableStore.Json(reply));
         }
 
-        /// <summary>Puts the files the seed names (work-contact images) into the files folder.</summary>
+        /// <summary>Puts the files the seed names (work-contact images, enrolled faces) into the files folder.</summary>
         private static void CopySeedFiles(string files)
         {
             var seedFiles = Path.Combine(AppContext.BaseDirectory, "seed-files");

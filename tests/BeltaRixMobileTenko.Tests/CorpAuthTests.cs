@@ -12,7 +12,7 @@ namespace BeltaRixMobileTenko.Tests
     /// </summary>
     public class CorpAuthTests
     {
-        private const string Login = "wait 法人認証\ntype 3 0001\ntype 5 9001\ntype 7 {0}\ntap ログイン\n";
+        internal const string Login = "wait 法人認証\ntype 3 0001\ntype 5 9001\ntype 7 {0}\ntap ログイン\n";
 
         [Fact]
         public void AManagerRegistersTheTerminalAndTheNextStartOpensTheMenuWithThePlan()
@@ -71,7 +71,7 @@ namespace BeltaRixMobileTenko.Tests
             return XElement.Load(Path.Combine(data, file)).Element(name).Value;
         }
 
-        private static string Post(TenkoServerTests.Server server, string path, string json)
+        internal static string Post(TenkoServerTests.Server server, string path, string json)
         {
             using var http = new HttpClient();
             var response = http.PostAsync(server.Url + path, new StringContent(json, Encoding.UTF8, "application/json")).Result;

@@ -322,5 +322,12 @@ namespace BeltaRix.MobileTenko.Const
         /// <returns>ハッシュ値。</returns>
         public override int GetHashCode()
         => Name.GetHashCode();
+
+        /// <summary>
+        /// 名前を返す。
+        /// </summary>
+        /// <returns>名前。</returns>
+        public override string ToString()
+        => Name;
     }
 }
