@@ -1,6 +1,4 @@
 using System.IO;
-using System.Net.Http;
-using System.Text;
 using System.Xml.Linq;
 using Xunit;
 
@@ -18,7 +16,7 @@ namespace BeltaRixMobileTenko.Tests
         public void AManagerRegistersTheTerminalAndTheNextStartOpensTheMenuWithThePlan()
         {
             using var server = new TenkoServerTests.Server();
-            Post(server, "hojinshosai/update/", "{\"hojin_code_match\":\"0001\",\"hojin_shosai_kubun_match\":\"0470\",\"mojiretsu_1\":\"2\"}");
+            server.Post("hojinshosai/update/", "{\"hojin_code_match\":\"0001\",\"hojin_shosai_kubun_match\":\"0470\",\"mojiretsu_1\":\"2\"}");
             var data = Phone.DataFolder(server.Url);
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + "wait 乗務前\nquit\n", data);
@@ -27,8 +25,8 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Contains("==== 点呼＋ Lite版 Ver.1.0 ====", screen);
             Assert.Equal("0001", Setting(data, "SystemConfig.xml", "corporationCode"));
             var terminalKey = Setting(data, "SystemInfo.xml", "TerminalKey");
-            Assert.Contains($"\"tanmatsu_key\":\"{terminalKey}\"", Post(server, "tanmatsu/find/", "{\"hojin_code_match\":\"0001\"}"));
-            Assert.Contains($"\"tanmatsu_key\":\"{terminalKey}\"", Post(server, "tanmatsujohorireki/find/", "{}"));
+            Assert.Contains($"\"tanmatsu_key\":\"{terminalKey}\"", server.Post("tanmatsu/find/", "{\"hojin_code_match\":\"0001\"}"));
+            Assert.Contains($"\"tanmatsu_key\":\"{terminalKey}\"", server.Post("tanmatsujohorireki/find/", "{}"));
 
             (exitCode, screen) = Phone.Run("wait 乗務前\nquit\n", data);
 
@@ -55,7 +53,7 @@ namespace BeltaRixMobileTenko.Tests
         {
             using var server = new TenkoServerTests.Server();
             // The users stay, but the corporation is no longer registered, so no terminal key is issued.
-            Post(server, "hojin/update/", "{\"hojin_code_match\":\"0001\",\"sakujo_flag\":\"1\"}");
+            server.Post("hojin/update/", "{\"hojin_code_match\":\"0001\",\"sakujo_flag\":\"1\"}");
             var data = Phone.DataFolder(server.Url);
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + "wait 端末マスタの登録が失敗しました。\nanswer OK\nquit\n", data);
@@ -63,19 +61,12 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Equal(0, exitCode);
             Assert.Equal(string.Empty, Setting(data, "SystemConfig.xml", "corporationCode"));
             Assert.False(File.Exists(Path.Combine(data, "SystemInfo.xml")));
-            Assert.Equal("[]", Post(server, "tanmatsu/find/", "{}"));
+            Assert.Equal("[]", server.Post("tanmatsu/find/", "{}"));
         }
 
         private static string Setting(string data, string file, string name)
         {
             return XElement.Load(Path.Combine(data, file)).Element(name).Value;
-        }
-
-        internal static string Post(TenkoServerTests.Server server, string path, string json)
-        {
-            using var http = new HttpClient();
-            var response = http.PostAsync(server.Url + path, new StringContent(json, Encoding.UTF8, "application/json")).Result;
-            return response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
         }
     }
 }

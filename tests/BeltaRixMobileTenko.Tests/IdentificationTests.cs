@@ -29,7 +29,7 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Equal(0, exitCode);
             Assert.Contains("label: 運転 一郎 さんでよろしいですか？", screen);
             Assert.Contains("tool: 運転 一郎", screen);
-            Assert.Contains("\"tenko_seq\":1", Post(server, "tenkoseq/find/", "{}"));
+            Assert.Contains("\"tenko_seq\":1", server.Post("tenkoseq/find/", "{}"));
         }
 
         [Fact]
@@ -48,7 +48,7 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Contains("button: 免許証認証", screen);
             Assert.Contains("tool: 運転 次郎", screen);
             // The refused manager took no roll-call number.
-            Assert.Contains("\"tenko_seq\":1", Post(server, "tenkoseq/find/", "{}"));
+            Assert.Contains("\"tenko_seq\":1", server.Post("tenkoseq/find/", "{}"));
         }
 
         [Fact]
@@ -69,7 +69,7 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Contains("label: 免許証情報がマスタ上に存在しません。 免許証情報を登録してください。", screen);
             Assert.Contains("label: 運転 一郎 さんでよろしいですか？", screen);
 
-            Post(server, "jomuin/update/", $"{{\"hojin_code_match\":\"0001\",\"jomuin_id_match\":\"1002\",\"kofu_nengappi\":\"{issued}\",\"yuko_kigen\":\"{expiry}\"}}");
+            server.Post("jomuin/update/", $"{{\"hojin_code_match\":\"0001\",\"jomuin_id_match\":\"1002\",\"kofu_nengappi\":\"{issued}\",\"yuko_kigen\":\"{expiry}\"}}");
             (exitCode, screen) = Phone.Run(byLicence + Card(data, issued, expiry)
                 + "\nwait 乗務員を選択\ntap 運転 次郎\nwait よろしいですか\ntap はい\nwait アルコールチェック\nquit\n", data);
 
@@ -86,7 +86,7 @@ namespace BeltaRixMobileTenko.Tests
 
         private static void RetryCount(TenkoServerTests.Server server, int count)
         {
-            Post(server, "tenkoseigyo/update/", $"{{\"hojin_code_match\":\"0001\",\"seigyo_code_match\":\"C0101\",\"suchi\":{count}}}");
+            server.Post("tenkoseigyo/update/", $"{{\"hojin_code_match\":\"0001\",\"seigyo_code_match\":\"C0101\",\"suchi\":{count}}}");
         }
 
         /// <summary>A licence card file: its issuer data record (tag 45) holds the issue and expiry dates.</summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Threading.Tasks;
 using BeltaRix.MobileTenko.Config;
 using BeltaRix.MobileTenko.Data.ClientLogin;
@@ -132,6 +133,14 @@ namespace BeltaRixMobileTenko.Tests
             }
 
             public string Url { get; }
+
+            /// <summary>Posts JSON to one of the server's paths (a table's find/ or update/, for example) and answers its reply.</summary>
+            public string Post(string path, string json)
+            {
+                using var http = new System.Net.Http.HttpClient();
+                var response = http.PostAsync(Url + path, new System.Net.Http.StringContent(json, Encoding.UTF8, "application/json")).Result;
+                return response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
+            }
 
             public void Dispose()
             {
