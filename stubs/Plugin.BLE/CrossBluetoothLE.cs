@@ -89,6 +89,17 @@ namespace Plugin.BLE
             }
             checker.State = DeviceState.Connected;
             DeviceConnected?.Invoke(this, new DeviceEventArgs { Device = device });
+            _ = DropWhenSwitchedOffAsync(device);
+        }
+
+        /// <summary>The link drops when Bluetooth is switched off while the device is connected.</summary>
+        private async Task DropWhenSwitchedOffAsync(IDevice device)
+        {
+            while (checker.State == DeviceState.Connected && BluetoothLE.IsOn)
+            {
+                await Task.Delay(AdvertisingInterval).ConfigureAwait(false);
+            }
+            await DisconnectDeviceAsync(device);
         }
 
         public Task DisconnectDeviceAsync(IDevice device)

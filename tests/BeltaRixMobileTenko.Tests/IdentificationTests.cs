@@ -13,7 +13,7 @@ namespace BeltaRixMobileTenko.Tests
     public class IdentificationTests
     {
         /// <summary>Driver 1001's enrolled photo in the seed.</summary>
-        private static readonly string EnrolledFace = Path.Combine(AppContext.BaseDirectory, "seed-files", "faces", "0001-1001.png");
+        internal static readonly string EnrolledFace = Path.Combine(AppContext.BaseDirectory, "seed-files", "faces", "0001-1001.png");
 
         /// <summary>An image that is no driver's enrolled photo.</summary>
         private static readonly string UnknownFace = Path.Combine(AppContext.BaseDirectory, "seed-files", "work-contact", "notice.png");
@@ -79,7 +79,7 @@ namespace BeltaRixMobileTenko.Tests
         }
 
         /// <summary>From the menu, starts a roll call of the type and shows the camera the photo.</summary>
-        private static string Start(string callType, string photo)
+        internal static string Start(string callType, string photo)
         {
             return $"wait 乗務前\ntap {callType}\nwait 画面に顔を映してください\ncamera {photo}\n";
         }
