@@ -90,7 +90,7 @@ namespace BeltaRixMobileTenko.Tests
         }
 
         /// <summary>A licence card file: its issuer data record (tag 45) holds the issue and expiry dates.</summary>
-        private static string Card(string data, string issued, string expiry)
+        internal static string Card(string data, string issued, string expiry)
         {
             string Hex(string date) => string.Join(" ", Enumerable.Range(0, 4).Select(i => date.Substring(i * 2, 2)));
             var path = Path.Combine(data, $"card-{issued}.txt");
