@@ -117,7 +117,7 @@ namespace Xamarin.Forms.Platform.Android
                     });
                     return;
                 case Picker picker:
-                    writer.Line("picker", $"{picker.SelectedItem ?? "(" + picker.Title + ")"} [{string.Join(" | ", picker.Items)}]{Disabled(picker)}",
+                    writer.Line("picker", $"{(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "(" + picker.Title + ")")} [{string.Join(" | ", picker.Items)}]{Disabled(picker)}",
                         pick: picker.IsEnabled ? item => Pick(picker, item) : null);
                     return;
                 case ListView list:

@@ -29,5 +29,11 @@ namespace BeltaRix.MobileTenko.Models
             get { return isChecked; }
             set { SetProperty(ref isChecked, value); }
         }
+
+        /// <summary>
+        /// The code: a RadioButton bound to an item takes the item as its Value, and its group checks the button
+        /// whose Value gives the same text as the selected one.
+        /// </summary>
+        public override string ToString() => Code;
     }
 }
