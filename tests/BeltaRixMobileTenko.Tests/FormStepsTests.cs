@@ -18,7 +18,7 @@ namespace BeltaRixMobileTenko.Tests
             var server = new TenkoServerTests.Server();
             foreach (var step in new[] { "0020", "0030", "0060", "0070", "0080" })
             {
-                server.Post("tenkojunbansettei/update/", $"{{\"hojin_code_match\":\"0001\",\"tenko_shubetsu_kubun_match\":\"{callType}\",\"sagyo_code_match\":\"{step}\",\"shori_jun\":0}}");
+                server.Order(callType, step, 0);
             }
             return server;
         }
@@ -57,7 +57,7 @@ namespace BeltaRixMobileTenko.Tests
         public void ACallTypesOwnOrderSkipsTheInstructionsWhenThereAreNoneAndTheSummaryShowsASleepConditionWithoutHours()
         {
             using var server = OnlyTheFormSteps("3");
-            server.Post("tenkojunbansettei/update/", "{\"hojin_code_match\":\"0001\",\"tenko_shubetsu_kubun_match\":\"3\",\"sagyo_code_match\":\"0140\",\"shori_jun\":3}");
+            server.Order("3", "0140", 3);
             server.Post("anzenunkoshijiex/delete/", "{\"hojin_code_match\":\"0001\"}");
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + Start("中間", EnrolledFace)

@@ -22,7 +22,7 @@ namespace BeltaRixMobileTenko.Tests
         /// </summary>
         private static (string Data, string Card) Licence(TenkoServerTests.Server server, DateTime expiry)
         {
-            server.Post("tenkojunbansettei/update/", "{\"hojin_code_match\":\"0001\",\"tenko_shubetsu_kubun_match\":\"1\",\"sagyo_code_match\":\"0020\",\"shori_jun\":0}");
+            server.Order("1", "0020", 0);
             server.Post("jomuin/update/", $"{{\"hojin_code_match\":\"0001\",\"jomuin_id_match\":\"1001\",\"kofu_nengappi\":\"20210315\",\"yuko_kigen\":\"{expiry:yyyyMMdd}\"}}");
             var data = Phone.DataFolder(server.Url);
             return (data, Card(data, "20210315", expiry.ToString("yyyyMMdd")));

@@ -142,6 +142,12 @@ namespace BeltaRixMobileTenko.Tests
                 return response.EnsureSuccessStatusCode().Content.ReadAsStringAsync().Result;
             }
 
+            /// <summary>Gives a step of the seed corporation's roll calls of a call type its place in the order (0: not scheduled).</summary>
+            public void Order(string callType, string step, int order)
+            {
+                Post("tenkojunbansettei/update/", $"{{\"hojin_code_match\":\"0001\",\"tenko_shubetsu_kubun_match\":\"{callType}\",\"sagyo_code_match\":\"{step}\",\"shori_jun\":{order}}}");
+            }
+
             public void Dispose()
             {
                 app.StopAsync().GetAwaiter().GetResult();
