@@ -116,6 +116,9 @@ namespace Xamarin.Forms.Platform.Android
                         SendTapped(radio);
                     });
                     return;
+                case Image { Source: UriImageSource source }:
+                    writer.Line("image", source.Uri.ToString());
+                    return;
                 case Picker picker:
                     writer.Line("picker", $"{(picker.SelectedIndex >= 0 ? picker.Items[picker.SelectedIndex] : "(" + picker.Title + ")")} [{string.Join(" | ", picker.Items)}]{Disabled(picker)}",
                         pick: picker.IsEnabled ? item => Pick(picker, item) : null);
