@@ -23,9 +23,12 @@ namespace BeltaRixMobileTenko.Tests
             return server;
         }
 
-        /// <summary>The titles of the pages in the order they were shown.</summary>
-        private static string[] Pages(string screen)
-            => Regex.Matches(screen, "^==== (.+) ====$", RegexOptions.Multiline).Select(m => m.Groups[1].Value).Distinct().ToArray();
+        /// <summary>The titles of the pages in the order they were shown, each once in a row.</summary>
+        internal static string[] Pages(string screen)
+        {
+            var titles = Regex.Matches(screen, "^==== (.+) ====$", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToList();
+            return titles.Where((title, i) => i == 0 || titles[i - 1] != title).ToArray();
+        }
 
         [Fact]
         public void TheDriverFillsInTheStepsInTheServersOrderAndTheSummaryShowsTheAnswers()

@@ -4,6 +4,7 @@ using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Xunit;
 using static BeltaRixMobileTenko.Tests.CorpAuthTests;
+using static BeltaRixMobileTenko.Tests.FormStepsTests;
 using static BeltaRixMobileTenko.Tests.IdentificationTests;
 
 namespace BeltaRixMobileTenko.Tests
@@ -24,13 +25,6 @@ namespace BeltaRixMobileTenko.Tests
                 server.Order("1", step, 0);
             }
             return server;
-        }
-
-        /// <summary>The titles of the pages in the order they were shown, each once in a row.</summary>
-        private static string[] Pages(string screen)
-        {
-            var titles = Regex.Matches(screen, "^==== (.+) ====$", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToList();
-            return titles.Where((title, i) => i == 0 || titles[i - 1] != title).ToArray();
         }
 
         private static JsonArray Rows(TenkoServerTests.Server server, string table)
