@@ -14,14 +14,7 @@ namespace BeltaRixMobileTenko.Tests
     public class FormStepsTests
     {
         private static TenkoServerTests.Server OnlyTheFormSteps(string callType)
-        {
-            var server = new TenkoServerTests.Server();
-            foreach (var step in new[] { "0020", "0030", "0060", "0070", "0080" })
-            {
-                server.Order(callType, step, 0);
-            }
-            return server;
-        }
+            => new TenkoServerTests.Server().Without(callType, "0020", "0030", "0060", "0070", "0080");
 
         /// <summary>The titles of the pages in the order they were shown, each once in a row.</summary>
         internal static string[] Pages(string screen)

@@ -148,6 +148,16 @@ namespace BeltaRixMobileTenko.Tests
                 Post("tenkojunbansettei/update/", $"{{\"hojin_code_match\":\"0001\",\"tenko_shubetsu_kubun_match\":\"{callType}\",\"sagyo_code_match\":\"{step}\",\"shori_jun\":{order}}}");
             }
 
+            /// <summary>Takes the steps out of the seed corporation's order for the call type.</summary>
+            public Server Without(string callType, params string[] steps)
+            {
+                foreach (var step in steps)
+                {
+                    Order(callType, step, 0);
+                }
+                return this;
+            }
+
             public void Dispose()
             {
                 app.StopAsync().GetAwaiter().GetResult();

@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
 using System.Text;
-using System.Text.Json.Nodes;
 using System.Threading.Tasks;
 using Xunit;
 using static BeltaRixMobileTenko.Tests.CorpAuthTests;
 using static BeltaRixMobileTenko.Tests.IdentificationTests;
+using static BeltaRixMobileTenko.Tests.WorkContactTests;
 
 namespace BeltaRixMobileTenko.Tests
 {
@@ -21,19 +21,11 @@ namespace BeltaRixMobileTenko.Tests
                 + script + "wait 点呼方法を選択\ntap 終了\nwait 点呼が完了しました\nquit\n", Phone.DataFolder(server.Url));
 
         private static TenkoServerTests.Server OnlyTheReports()
-        {
-            var server = new TenkoServerTests.Server();
-            foreach (var step in new[] { "0020", "0030", "0040", "0050", "0140", "0060", "0190" })
-            {
-                server.Order("1", step, 0);
-            }
-            return server;
-        }
+            => new TenkoServerTests.Server().Without("1", "0020", "0030", "0040", "0050", "0140", "0060", "0190");
 
         /// <summary>The stored messages of the roll call: step, text and recording's address.</summary>
         private static string[] Messages(TenkoServerTests.Server server)
-            => JsonNode.Parse(server.Post("tenkodentatsujiko/find/", "{\"hojin_code_match\":\"0001\"}")).AsArray()
-                .Select(row => $"{row["sagyo_code"]} {row["message"]} {row["rec_file_path"]}").OrderBy(message => message).ToArray();
+            => Rows(server, "tenkodentatsujiko").Select(row => $"{row["sagyo_code"]} {row["message"]} {row["rec_file_path"]}").OrderBy(message => message).ToArray();
 
         [Fact]
         public async Task TheSpokenTextIsAppendedToTheTypedAndTheTextsAndRecordingsAreStoredWithTheRollCall()
@@ -46,7 +38,7 @@ namespace BeltaRixMobileTenko.Tests
             Assert.Equal(0, exitCode);
             Assert.Contains("label: 道路・運行状況の確認：\n  6. label: 晴れ。渋滞なし\n  7. label: 交替者への通告内容：\n  8. label: 交替なし", screen);
             // Each recording is uploaded under the roll call's number and its step, and its address stored with the text.
-            var seq = JsonNode.Parse(server.Post("tenkokiroku/find/", "{\"hojin_code_match\":\"0001\"}")).AsArray().Single()["tenko_seq"];
+            var seq = Rows(server, "tenkokiroku").Single()["tenko_seq"];
             var voice = $"{server.Url}files/voice/00011001-{seq}-";
             Assert.Equal(new[] { $"0070 晴れ。渋滞なし {voice}0070.wav", $"0080 交替なし {voice}0080.wav" }, Messages(server));
             using var http = new System.Net.Http.HttpClient();

@@ -18,16 +18,10 @@ namespace BeltaRixMobileTenko.Tests
         private const string Contacts = "wait よろしいですか\ntap はい\nwait 業務連絡\n";
 
         private static TenkoServerTests.Server OnlyTheWorkContacts()
-        {
-            var server = new TenkoServerTests.Server();
-            foreach (var step in new[] { "0020", "0030", "0040", "0050", "0140", "0190", "0070", "0080" })
-            {
-                server.Order("1", step, 0);
-            }
-            return server;
-        }
+            => new TenkoServerTests.Server().Without("1", "0020", "0030", "0040", "0050", "0140", "0190", "0070", "0080");
 
-        private static JsonArray Rows(TenkoServerTests.Server server, string table)
+        /// <summary>The rows of a table of the seed corporation.</summary>
+        internal static JsonArray Rows(TenkoServerTests.Server server, string table)
             => JsonNode.Parse(server.Post(table + "/find/", "{\"hojin_code_match\":\"0001\"}")).AsArray();
 
         [Fact]
