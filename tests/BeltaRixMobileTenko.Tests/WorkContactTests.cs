@@ -93,16 +93,15 @@ namespace BeltaRixMobileTenko.Tests
             Contact("他の車輌", vehicle: "5678");
 
             var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + Start("乗務前", EnrolledFace) + Contacts
-                + "wait (1 / 4)\ntap 確認\nwait (2 / 4)\ntap 確認\nwait (3 / 4)\ntap 確認\nwait (4 / 4)\ntap いいえ\nwait 不正解\ntap 中止\nanswer はい\n"
+                + "wait (1 / 4)\ntap 確認\nwait (2 / 4)\ntap 確認\nwait (3 / 4)\ntap 確認\nwait (4 / 4)\ntap いいえ\nwait 不正解\ntap 6\n"
                 + "wait 点呼を選択してください\nquit\n", Phone.DataFolder(server.Url));
 
             Assert.Equal(0, exitCode);
             var titles = Regex.Matches(screen, @"^  5\. label: (.+)$", RegexOptions.Multiline).Select(m => m.Groups[1].Value)
                 .SkipWhile(title => title != "今日の曜日").TakeWhile(title => !title.StartsWith("不正解")).Distinct();
             Assert.Equal(new[] { "今日の曜日", "今日の日付", "この車輌", "今日から今日まで" }, titles);
-            // The aborted roll call stored neither a record nor a delivery.
-            Assert.Empty(Rows(server, "tenkokiroku"));
-            Assert.All(Rows(server, "gyomurenrakusaki"), row => Assert.Equal(0, (int)row["cur_renraku_count"]));
+            // The page's 中止 stores the roll call as abnormal.
+            Assert.Equal("2", (string)Rows(server, "tenkokiroku").Single()["tenko_kekka_kubun"]);
         }
     }
 }
