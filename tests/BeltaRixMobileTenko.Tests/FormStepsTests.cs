@@ -13,7 +13,7 @@ namespace BeltaRixMobileTenko.Tests
     /// </summary>
     public class FormStepsTests
     {
-        private static TenkoServerTests.Server OnlyTheFormSteps(string callType)
+        internal static TenkoServerTests.Server OnlyTheFormSteps(string callType)
             => new TenkoServerTests.Server().Without(callType, "0020", "0030", "0060", "0070", "0080");
 
         /// <summary>The titles of the pages in the order they were shown, each once in a row.</summary>

@@ -10,13 +10,13 @@ namespace BeltaRixMobileTenko.Tests
     /// <summary>
     /// The end of a roll call: the summary, closing it or a telephone roll call, and the side menu, after driver
     /// 1001's face login, with a server stand-in of each test's own whose order keeps only the identification and
-    /// the vehicle code (0040) or the form steps.
+    /// the vehicle code (0040) or the form steps of the form-step tests.
     /// </summary>
     public class RollCallEndTests
     {
         /// <summary>Logs in, starts the roll call of the call type by face and enters vehicle code 5678.</summary>
-        private static string ToTheSummary(string callType)
-            => string.Format(Login, "pass9001") + Start(callType, EnrolledFace) + "wait よろしいですか\ntap はい\nwait 車輌コードを入力\ntype 6 5678\ntap 次へ\nwait 点呼方法を選択\n";
+        private static string ThroughTheVehicleCode(string callType)
+            => string.Format(Login, "pass9001") + Start(callType, EnrolledFace) + "wait よろしいですか\ntap はい\nwait 車輌コードを入力\ntype 6 5678\ntap 次へ\n";
 
         private static TenkoServerTests.Server OnlyTheVehicleCode(string callType)
             => new TenkoServerTests.Server().Without(callType, "0020", "0030", "0050", "0140", "0060", "0190", "0070", "0080");
@@ -26,7 +26,7 @@ namespace BeltaRixMobileTenko.Tests
         {
             using var server = OnlyTheVehicleCode("1");
 
-            var (exitCode, screen) = Phone.Run(ToTheSummary("乗務前") + "tap 終了\nwait 点呼が完了しました\ntap 確認\nwait 点呼を選択してください\nquit\n",
+            var (exitCode, screen) = Phone.Run(ThroughTheVehicleCode("乗務前") + "wait 点呼方法を選択\ntap 終了\nwait 点呼が完了しました\ntap 確認\nwait 点呼を選択してください\nquit\n",
                 Phone.DataFolder(server.Url));
 
             Assert.Equal(0, exitCode);
@@ -53,7 +53,7 @@ namespace BeltaRixMobileTenko.Tests
                 server.Post("hojinshosai/update/", "{\"hojin_code_match\":\"0001\",\"hojin_shosai_kubun_match\":\"0490\",\"mojiretsu_1\":\"0\"}");
             }
 
-            var (exitCode, screen) = Phone.Run(ToTheSummary("乗務後") + "tap 電話\nwait 運行管理者の承諾を受けてください\nquit\n", Phone.DataFolder(server.Url));
+            var (exitCode, screen) = Phone.Run(ThroughTheVehicleCode("乗務後") + "wait 点呼方法を選択\ntap 電話\nwait 運行管理者の承諾を受けてください\nquit\n", Phone.DataFolder(server.Url));
 
             Assert.Equal(0, exitCode);
             Assert.Equal(managerAssigned, screen.Contains("点呼\n 10. button: 終了"));
@@ -67,10 +67,9 @@ namespace BeltaRixMobileTenko.Tests
         [Fact]
         public void TheSideMenuReopensAFinishedStepOrTheNextDueOneButNoLaterOne()
         {
-            using var server = new TenkoServerTests.Server().Without("1", "0020", "0030", "0060", "0190", "0070", "0080");
+            using var server = OnlyTheFormSteps("1");
 
-            var (exitCode, screen) = Phone.Run(string.Format(Login, "pass9001") + Start("乗務前", EnrolledFace)
-                + "wait よろしいですか\ntap はい\nwait 車輌コードを入力\ntype 6 5678\ntap 次へ\nwait 睡眠時間 または\n"
+            var (exitCode, screen) = Phone.Run(ThroughTheVehicleCode("乗務前") + "wait 睡眠時間 または\n"
                 + "tap 点呼項目一覧\nwait 点呼項目一覧\ntap 車輌点検確認\ntap 本人確認\ntap 車輌コード入力\nwait 車輌コードを入力\n"
                 + "tap 点呼項目一覧\nwait 点呼項目一覧\ntap 体調確認\nwait 睡眠時間 または\nquit\n", Phone.DataFolder(server.Url));
 
