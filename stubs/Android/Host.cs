@@ -156,7 +156,7 @@ namespace Android.Host
             }
         }
 
-        private static void Pause(Activity activity)
+        internal static void Pause(Activity activity)
         {
             if (activity.Resumed)
             {
@@ -165,7 +165,7 @@ namespace Android.Host
             }
         }
 
-        private static void Resume(Activity activity)
+        internal static void Resume(Activity activity)
         {
             if (!activity.Resumed)
             {

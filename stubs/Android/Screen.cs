@@ -128,6 +128,8 @@ namespace Android.Host
                 NoDialog();
                 AppHost.Top?.OnBackPressed();
             });
+            AddCommand("home", _ => AppHost.Pause(AppHost.Top));
+            AddCommand("open", _ => AppHost.Resume(AppHost.Top));
             AddCommand("answer", Answer);
             AddCommand("card", file => Nfc.NfcAdapter.Present(Existing(file)));
             AddCommand("camera", file => Devices.NextCameraImage = Existing(file));

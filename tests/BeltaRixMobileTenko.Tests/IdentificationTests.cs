@@ -16,7 +16,7 @@ namespace BeltaRixMobileTenko.Tests
         internal static readonly string EnrolledFace = Path.Combine(AppContext.BaseDirectory, "seed-files", "faces", "0001-1001.png");
 
         /// <summary>An image that is no driver's enrolled photo.</summary>
-        private static readonly string UnknownFace = Path.Combine(AppContext.BaseDirectory, "seed-files", "work-contact", "notice.png");
+        internal static readonly string UnknownFace = Path.Combine(AppContext.BaseDirectory, "seed-files", "work-contact", "notice.png");
 
         [Fact]
         public void AnEnrolledFaceLogsTheDriverInAndOpensTheFirstStep()
@@ -84,7 +84,7 @@ namespace BeltaRixMobileTenko.Tests
             return $"wait 乗務前\ntap {callType}\nwait 画面に顔を映してください\ncamera {photo}\n";
         }
 
-        private static void RetryCount(TenkoServerTests.Server server, int count)
+        internal static void RetryCount(TenkoServerTests.Server server, int count)
         {
             server.Post("tenkoseigyo/update/", $"{{\"hojin_code_match\":\"0001\",\"seigyo_code_match\":\"C0101\",\"suchi\":{count}}}");
         }

@@ -14,11 +14,14 @@ namespace BeltaRixMobileTenko.Tests
     /// </summary>
     public class RollCallEndTests
     {
-        /// <summary>Logs in, starts the roll call of the call type by face and enters vehicle code 5678.</summary>
-        private static string ThroughTheVehicleCode(string callType)
-            => string.Format(Login, "pass9001") + Start(callType, EnrolledFace) + "wait よろしいですか\ntap はい\nwait 車輌コードを入力\ntype 6 5678\ntap 次へ\n";
+        /// <summary>
+        /// Logs in, starts the roll call of the call type with the camera's photo (driver 1001's face unless given),
+        /// identifies the driver (by confirming the face unless given) and enters vehicle code 5678.
+        /// </summary>
+        internal static string ThroughTheVehicleCode(string callType, string photo = null, string identification = "wait よろしいですか\ntap はい\n")
+            => string.Format(Login, "pass9001") + Start(callType, photo ?? EnrolledFace) + identification + "wait 車輌コードを入力\ntype 6 5678\ntap 次へ\n";
 
-        private static TenkoServerTests.Server OnlyTheVehicleCode(string callType)
+        internal static TenkoServerTests.Server OnlyTheVehicleCode(string callType)
             => new TenkoServerTests.Server().Without(callType, "0020", "0030", "0050", "0140", "0060", "0190", "0070", "0080");
 
         [Fact]

@@ -82,7 +82,7 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
                 // The first destination is read here, before the remote check can change approach.
                 // This keeps the check and the selection on the same entry.
                 TenkoBase destination = destinations[approach][0];
-                if (approach == Approach.Remote)
+                if (approach == Approach.It)
                 {
                     // For a remote check, Remote means face recognition passed and the call may
                     // go ahead. RemoteBiocertification means it has not been done. Any other result
@@ -123,7 +123,7 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
                 // With two or more approaches available, a button is shown only for those that
                 // have at least one destination.
                 if (destinations[Approach.FaceToFace].Count > 0) IsFaceToFaceVisible.Value = true;
-                if (destinations[Approach.Remote].Count > 0)
+                if (destinations[Approach.It].Count > 0)
                 {
                     // The remote button's label comes from TenkoManager and is set before the
                     // button becomes visible.
@@ -144,8 +144,9 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
             var approach = (Approach)Enum.Parse(typeof(Approach), callTarget);
             if (destinations[approach].Count == 1)    //遠隔or電話先が一つの場合、そのまま次の画面へ遷移
             {
+                var tenkoBase = destinations[approach][0];
                 //遠隔点呼の場合、生体認証結果による可否判定を行う
-                if (approach == Approach.Remote)
+                if (approach == Approach.It)
                 {
                     var approachResult = await TenkoManager.CanCallApproach(approach, destinations[approach][0]);
                     if (approachResult == Approach.Remote)
@@ -163,7 +164,6 @@ namespace BeltaRix.MobileTenko.ViewModels.ApproachSelect
                     }
                 }
 
-                var tenkoBase = destinations[approach][0];
                 await TenkoManager.SelectApproach(approach, tenkoBase);
             }
             else        //選択肢が複数ある場合は選択画面へ遷移

@@ -103,10 +103,10 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
             try
             {
                 // 遠隔点呼のとき validate を行い vmid を取得する
-                if (this.approach == Enums.Approach.Remote)
+                if (this.approach == Enums.Approach.It)
                 {
-                    // Only Remote is re-validated; RemoteBiocertification blocks the call, and
-                    // other results keep Remote.
+                    // Only the IT/remote approach is re-validated; Remote switches to a remote call,
+                    // RemoteBiocertification blocks the call, and other results keep IT.
                     var newApproach = await this.TenkoManager.CanCallApproach(this.approach, tenkoBase);
                     if (newApproach == Enums.Approach.Remote)
                     {
