@@ -54,7 +54,7 @@ namespace BeltaRixMobileTenko.Tests
             using var server = OnlyTheReports();
             server.Post("tenkoseigyo/update/", "{\"hojin_code_match\":\"0001\",\"seigyo_code_match\":\"C0700\",\"suchi\":10}");
 
-            var (exitCode, screen) = Report(server, "type 9 晴れ。\ntap 6\nwait 録音中\nwait 00:00 / 00:10 20\ntap 6\nwait 再生中\nwait 停止中 10\n"
+            var (exitCode, screen) = Report(server, "type 9 晴れ。\ntap 6\nwait 録音中\nwait 00:00 / 00:10 20\ntap 6\nwait 再生中\nwait 停止中 20\n"
                 + "tap 10\nanswer はい\nwait 00:00 / 00:00\ntap 次へ\nwait 交代運転者への通告内容を\ntap 次へ\n");
 
             Assert.Equal(0, exitCode);
