@@ -16,8 +16,11 @@ namespace BeltaRixMobileTenko.Tests
         private static readonly string ToTheChecks = string.Format(Login, "pass9001") + Start("アルコールチェッカー保守", EnrolledFace)
             + "wait よろしいですか\ntap はい\nwait 電源は入りますか\ntap 電源は入りますか\n";
 
-        /// <summary>Starts the measurement on the check page and blows that much alcohol (mg/L).</summary>
-        private static string Measure(string value) => $"wait 測定開始\ntap 測定開始\nwait 息を吹いてください 40\nblow {value}\n";
+        /// <summary>Starts the measurement on the check page and waits for the checker to ask for a breath.</summary>
+        private const string ToTheBreath = "wait 測定開始\ntap 測定開始\nwait 息を吹いてください 40\n";
+
+        /// <summary>Measures a breath with that much alcohol (mg/L).</summary>
+        private static string Measure(string value) => ToTheBreath + $"blow {value}\n";
 
         [Fact]
         public void BothChecksAsExpectedAreStoredAsPassedWithTheNamedDevice()
@@ -68,7 +71,7 @@ namespace BeltaRixMobileTenko.Tests
             using var server = new TenkoServerTests.Server();
 
             // Switching Bluetooth off drops the checker's link while it waits for a breath.
-            var (exitCode, screen) = Phone.Run(ToTheChecks + "tap 次へ\nwait 測定開始\ntap 測定開始\nwait 息を吹いてください 40\nbluetooth off\n"
+            var (exitCode, screen) = Phone.Run(ToTheChecks + "tap 次へ\n" + ToTheBreath + "bluetooth off\n"
                 + "wait 再測定 30\ntap 中止\nwait 中止しますか\nanswer いいえ\ntap 中止\nwait 中止しますか\nanswer はい\nwait 乗務前\nquit\n",
                 Phone.DataFolder(server.Url));
 
