@@ -1,5 +1,6 @@
 // Stand-in for the Google services the app calls: Firebase Cloud Messaging's token (a cloud service:
-// a token made on this phone), Google Play tasks, and Play Core's update check (no store here, so no update).
+// a token made on this phone), Google Play tasks, and Play Core's update check (no newer version unless the phone's
+// "update on" says the store offers one; its update screen is a dialog answered 更新 or キャンセル).
 using System.Runtime.CompilerServices;
 using Android.OS;
 
@@ -89,23 +90,39 @@ namespace Com.Google.Android.Play.Core.Appupdate
         bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode);
     }
 
-    /// <summary>What the store says of the installed version; this phone has no store, so no update is offered.</summary>
+    /// <summary>What the store says of the installed version: a newer one is offered, for an immediate update, or not.</summary>
     public sealed class AppUpdateInfo : Java.Lang.Object
     {
-        public int UpdateAvailability() => Install.Model.UpdateAvailability.UpdateNotAvailable;
+        private readonly bool offered;
 
-        public bool IsUpdateTypeAllowed(int appUpdateType) => false;
+        internal AppUpdateInfo(bool offered) => this.offered = offered;
+
+        public int UpdateAvailability() => offered ? Install.Model.UpdateAvailability.UpdateAvailable : Install.Model.UpdateAvailability.UpdateNotAvailable;
+
+        public bool IsUpdateTypeAllowed(int appUpdateType) => offered && appUpdateType == Install.Model.AppUpdateType.Immediate;
     }
 
     public static class AppUpdateManagerFactory
     {
+        /// <summary>Whether the store offers a newer version: the phone's "update on|off".</summary>
+        internal static bool UpdateOffered { get; set; }
+
         public static IAppUpdateManager Create(global::Android.Content.Context context) => new AppUpdateManager();
 
         private sealed class AppUpdateManager : Java.Lang.Object, IAppUpdateManager
         {
-            public Task AppUpdateInfo => new Task(new AppUpdateInfo());
+            public Task AppUpdateInfo => new Task(new AppUpdateInfo(UpdateOffered));
 
-            public bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode) => false;
+            /// <summary>The store's update screen: 更新 installs the offered version (Ok), キャンセル leaves it (Canceled); the answer is the activity's result.</summary>
+            public bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode)
+            {
+                global::Android.Host.Screen.Open(new global::Android.Host.Dialog("アップデート", "アプリの新しいバージョンがあります。", new[] { "更新", "キャンセル" }, answer =>
+                {
+                    UpdateOffered &= answer != "更新";
+                    activity.ActivityResult(requestCode, answer == "更新" ? global::Android.App.Result.Ok : global::Android.App.Result.Canceled, null);
+                }));
+                return true;
+            }
         }
     }
 }

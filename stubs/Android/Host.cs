@@ -17,14 +17,24 @@ namespace Android.Host
     /// <summary>Starts the app's launcher activity on this thread, which becomes the UI thread, and runs until the app closes or the user quits.</summary>
     public static class Launcher
     {
-        public static int Run(Type launcherActivity, TextReader input, TextWriter output)
+        public static int Run(Type launcherActivity, TextReader input, TextWriter output, string extra = null)
         {
             Looper.PrepareMainLooper();
             AppHost.Manifest = new AppManifest(launcherActivity.Assembly);
+            // "notification KEY=VALUE": the user taps a notification, which starts the launcher with its data as an extra.
+            Screen.AddCommand("notification", data => AppHost.StartActivity(Launch(launcherActivity, data), null, -1));
             Screen.Start(input, output);
-            AppHost.StartActivity(new Intent(Application.Context, launcherActivity), null, -1);
+            AppHost.StartActivity(Launch(launcherActivity, extra), null, -1);
             Looper.Loop();
             return Screen.ExitCode;
+        }
+
+        /// <summary>The launcher's intent, with the extra "KEY=VALUE" when one is given.</summary>
+        private static Intent Launch(Type launcherActivity, string extra)
+        {
+            var intent = new Intent(Application.Context, launcherActivity);
+            var separator = extra?.IndexOf('=') ?? -1;
+            return separator > 0 ? intent.PutExtra(extra.Substring(0, separator), extra.Substring(separator + 1)) : intent;
         }
     }
 

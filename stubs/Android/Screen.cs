@@ -135,6 +135,7 @@ namespace Android.Host
             AddCommand("camera", file => Devices.NextCameraImage = Existing(file));
             AddCommand("gps", state => Locations.LocationManager.Instance.GpsEnabled = OnOff(state));
             AddCommand("bluetooth", state => Bluetooth.BluetoothAdapter.Instance.Enabled = OnOff(state));
+            AddCommand("update", state => Com.Google.Android.Play.Core.Appupdate.AppUpdateManagerFactory.UpdateOffered = OnOff(state));
             AddCommand("page", Webkit.WebView.ConsoleMessageFromPage);
             timer = new Timer(_ => Tick(), null, 200, 200);
             new Thread(() => ReadCommands(input)) { IsBackground = true, Name = "screen input" }.Start();

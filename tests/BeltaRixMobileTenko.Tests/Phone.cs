@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace BeltaRixMobileTenko.Tests
@@ -11,7 +12,23 @@ namespace BeltaRixMobileTenko.Tests
     /// </summary>
     public static class Phone
     {
-        public static (int ExitCode, string Screen) Run(string script, string dataFolder = null)
+        public static (int ExitCode, string Screen) Run(string script, string dataFolder = null, params string[] options)
+        {
+            using var process = Start(dataFolder, options);
+            var screen = process.StandardOutput.ReadToEndAsync();
+            var errors = process.StandardError.ReadToEndAsync();
+            process.StandardInput.Write(script);
+            process.StandardInput.Close();
+            if (!process.WaitForExit(TimeSpan.FromMinutes(2)))
+            {
+                process.Kill(true);
+            }
+            process.WaitForExit();
+            return (process.ExitCode, screen.Result + errors.Result);
+        }
+
+        /// <summary>The phone started with its screen commands still to be written (the phone's own options, --extra for one, after the data folder).</summary>
+        public static Process Start(string dataFolder, params string[] options)
         {
             var folder = AppContext.BaseDirectory;
             var start = new ProcessStartInfo("dotnet")
@@ -23,21 +40,11 @@ namespace BeltaRixMobileTenko.Tests
                 StandardInputEncoding = new UTF8Encoding(false)
             };
             foreach (var argument in new[] { "exec", Path.Combine(folder, "Phone.dll"), "--app", Path.Combine(folder, "BeltaRixMobileTenko.Droid.dll"),
-                "--data", dataFolder ?? Directory.CreateTempSubdirectory("tenko-phone").FullName })
+                "--data", dataFolder ?? Directory.CreateTempSubdirectory("tenko-phone").FullName }.Concat(options))
             {
                 start.ArgumentList.Add(argument);
             }
-            using var process = Process.Start(start);
-            var screen = process.StandardOutput.ReadToEndAsync();
-            var errors = process.StandardError.ReadToEndAsync();
-            process.StandardInput.Write(script);
-            process.StandardInput.Close();
-            if (!process.WaitForExit(TimeSpan.FromMinutes(2)))
-            {
-                process.Kill(true);
-            }
-            process.WaitForExit();
-            return (process.ExitCode, screen.Result + errors.Result);
+            return Process.Start(start);
         }
 
         /// <summary>A data folder of its own whose WebApiConfig.xml points the app at a server stand-in.</summary>

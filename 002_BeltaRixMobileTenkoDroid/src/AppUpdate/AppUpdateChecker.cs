@@ -51,7 +51,13 @@ namespace BeltaRix.MobileTenko.Droid.AppUpdate
             activity.ActivityResult += MainActivity_ActivityResult;
             appUpdateOptionsTask.AddOnSuccessListener(new AppUpdateSuccessListener(appUpdateManager, activity,
                 requestUpdateCode: RequestUpdateCode,
-                onNoUpdateAvailableAction: () => taskCompletionSource.SetResult(UpdateCheckResult.NotAvailable)
+                onNoUpdateAvailableAction: () =>
+                {
+                    // No result will come, so the handler is detached here; left attached, it would take
+                    // the result of a later check's update flow and fail on this completed task.
+                    activity.ActivityResult -= MainActivity_ActivityResult;
+                    taskCompletionSource.SetResult(UpdateCheckResult.NotAvailable);
+                }
             ));
 
             return await taskCompletionSource.Task;
