@@ -43,7 +43,7 @@ namespace BeltaRixMobileTenko.Tests
         public async Task FindSelectsRowsByTheParameterSuffixes()
         {
             Assert.Equal(new[] { "1002" }, await Drivers(new JomuinParameter { KofuNengappiFrom = "20220101" }));
-            Assert.Equal(new[] { "1001" }, await Drivers(new JomuinParameter { KofuNengappiTo = "20220101" }));
+            Assert.Equal(new[] { "1001" }, await Drivers(new JomuinParameter { KofuNengappiFrom = "20000101", KofuNengappiTo = "20220101" }));
             Assert.Equal(new[] { "1002" }, await Drivers(new JomuinParameter { JomuinNameInclude = "次郎" }));
             Assert.Equal(new[] { "1001", "1002" }, await Drivers(new JomuinParameter { JomuinIdList = "1001, 1002" }));
             Assert.Equal(4, (await client.FindAsync<MeishoParameter, MeishoEntity>(new MeishoParameter { MeishoKubunPrefix = "U3" })).Count);
@@ -54,8 +54,8 @@ namespace BeltaRixMobileTenko.Tests
 
             await client.StoreOrUpdateAsync<JomuinParameter, JomuinEntity>(
                 new JomuinParameter { HojinCode = "0001", JomuinId = "1999", JomuinName = "退職 三郎", SakujoFlag = true });
-            Assert.Equal(new[] { "1001", "1002" }, await Drivers(new JomuinParameter { SakujoFlagMatch = false }));
-            Assert.Equal(3, (await Drivers(new JomuinParameter())).Count);
+            Assert.Equal(new[] { "1001", "1002", "9001" }, await Drivers(new JomuinParameter { SakujoFlagMatch = false }));
+            Assert.Equal(4, (await Drivers(new JomuinParameter())).Count);
         }
 
         [Fact]
