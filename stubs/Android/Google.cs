@@ -90,7 +90,7 @@ namespace Com.Google.Android.Play.Core.Appupdate
         bool StartUpdateFlowForResult(AppUpdateInfo appUpdateInfo, int appUpdateType, global::Android.App.Activity activity, int requestCode);
     }
 
-    /// <summary>What the store says of the installed version: a newer one is offered, for an immediate update, or not.</summary>
+    /// <summary>What the store says of the installed version: a newer one is offered or not.</summary>
     public sealed class AppUpdateInfo : Java.Lang.Object
     {
         private readonly bool offered;
@@ -99,7 +99,7 @@ namespace Com.Google.Android.Play.Core.Appupdate
 
         public int UpdateAvailability() => offered ? Install.Model.UpdateAvailability.UpdateAvailable : Install.Model.UpdateAvailability.UpdateNotAvailable;
 
-        public bool IsUpdateTypeAllowed(int appUpdateType) => offered && appUpdateType == Install.Model.AppUpdateType.Immediate;
+        public bool IsUpdateTypeAllowed(int appUpdateType) => offered;
     }
 
     public static class AppUpdateManagerFactory

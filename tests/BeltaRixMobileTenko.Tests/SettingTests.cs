@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Xml.Linq;
 using Xunit;
 using static BeltaRixMobileTenko.Tests.CorpAuthTests;
 using static BeltaRixMobileTenko.Tests.IdentificationTests;
@@ -169,12 +170,7 @@ namespace BeltaRixMobileTenko.Tests
             return text;
         }
 
-        private static string LastCheckOf(string data)
-        {
-            var text = File.ReadAllText(Path.Combine(data, "AppUpdateConfig.xml"));
-            var start = text.IndexOf("<lastUpdate>") + "<lastUpdate>".Length;
-            return text.Substring(start, text.IndexOf("</lastUpdate>") - start);
-        }
+        private static string LastCheckOf(string data) => XDocument.Load(Path.Combine(data, "AppUpdateConfig.xml")).Root.Element("lastUpdate").Value;
 
         /// <summary>The app's log.</summary>
         private static string Log(string data)
