@@ -364,6 +364,7 @@ namespace BeltaRix.MobileTenko.Controls
             {
                 Logger.Info($"再接続要求検出");
                 reconnectCounter = newvalue;
+                this.remoteExit = false;
                 await ReconnectAsync(); // 再接続
             }
         }
@@ -382,6 +383,7 @@ namespace BeltaRix.MobileTenko.Controls
                 // not be observed by any caller.
                 try
                 {
+                    StopAllTimer();
                     await TerminateAsync();
                 }
                 catch (Exception ex)
@@ -467,13 +469,13 @@ namespace BeltaRix.MobileTenko.Controls
             else if (message.StartsWith(SignalingClose))
             {
                 // Once remoteExit has been set by an exit message, a server close no longer leads
-                // to reconnection. The code shown never clears remoteExit.
+                // to reconnection. A reconnect request through ReconnectCounter clears remoteExit.
                 this.signalingConnected = false;
 
                 Logger.Info($"シグナリングサーバ切断検出");
 
                 // 相手の終了を検出していない場合
-                if (!remoteExit)
+                if (!remoteExit && !IsClosing)
                 {
                     // ローカルステータスを更新
                     SetLocalWebRtcStatus(WebRtcStatus.SignalingClosed);
