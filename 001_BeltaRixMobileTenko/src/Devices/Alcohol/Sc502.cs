@@ -65,6 +65,10 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
         /// </summary>
         private bool enabledBluetooth = false;
         /// <summary>
+        /// Set once this instance starts its own disconnect. Cleared by Start.
+        /// </summary>
+        private bool disconnecting = false;
+        /// <summary>
         /// 共有タイマー
         /// </summary>
         private NamedTimerCollection timers = new NamedTimerCollection();
@@ -191,6 +195,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             resultCount = 0;
             foundDevice = false;
             foundBlow = false;
+            disconnecting = false;
             DeviceStatus = Status.Unknown;
             try
             {
@@ -301,6 +306,10 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             // isScanning is set. Within the 20000 ms connect timeout the scan runs in about four 5
             // s rounds.
             this.adapter.ScanTimeout = 5000;
+            this.adapter.ScanTimeoutElapsed -= Adapter_ScanTimeoutElapsed;
+            this.adapter.DeviceDiscovered -= Adapter_DeviceDiscovered;
+            this.adapter.DeviceConnected -= Adapter_DeviceConnected;
+            this.adapter.DeviceDisconnected -= Adapter_DeviceDisconnected;
             this.adapter.ScanTimeoutElapsed += Adapter_ScanTimeoutElapsed;
             this.adapter.DeviceDiscovered += Adapter_DeviceDiscovered;
             this.adapter.DeviceConnected += Adapter_DeviceConnected;
@@ -412,7 +421,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             // BlowEnd counts as a measurement still in progress. Statuses declared after BlowEnd
             // do not raise an error, and reordering the enum changes which disconnects are
             // reported.
-            if (DeviceStatus >= Status.Connected && DeviceStatus <= Status.BlowEnd)
+            if (!disconnecting && DeviceStatus >= Status.Connected && DeviceStatus <= Status.BlowEnd)
             {
                 // 意図しない切断だった場合は通信障害を通知する
                 ReportCommunicationError(CommunicationErrors.BluetoothUnexpectedColosed);
@@ -455,6 +464,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
         /// <returns></returns>
         private async Task DisconnectDeviceAsync()
         {
+            disconnecting = true;
             //  タイマー停止
             if (this.timers != null)
             {
@@ -746,7 +756,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
                 // A decimal point goes after the first digit, so "015" becomes "0.15". Three
                 // digits give one integer place and two decimal places.
                 stb.Insert(1, '.');
-                breathAlcohol = decimal.Parse(stb.ToString());
+                breathAlcohol = decimal.Parse(stb.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                 isSuccess = true;
             }
             //  単位
