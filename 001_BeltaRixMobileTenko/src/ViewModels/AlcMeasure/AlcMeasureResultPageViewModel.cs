@@ -152,6 +152,8 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMeasure
 
 		private static readonly NLog.ILogger Logger = NLog.LogManager.GetCurrentClassLogger();
 
+		private bool storeFailed;
+
 
 		/// <summary>
 		/// 画面が表示される直前に実行する処理です。
@@ -179,7 +181,18 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMeasure
 				}
 				// データストアに格納
 				if (!isRedisplay)
+				{
 					await StoreAsync();
+					if (storeFailed)
+					{
+						Message.Value = "アルコール測定結果の登録が失敗しました。";
+						IsError.Value = true;
+						IsVisibleRetryCommand.Value = true;
+						IsVisibleNextCommand.Value = false;
+						IsVisibleAbortCommand.Value = true;
+						return;
+					}
+				}
 
 				if (result.IsSuccess)
 				{
@@ -343,6 +356,7 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMeasure
 			}
 			try
 			{
+				storeFailed = false;
 				//WebAPI呼び出し
 				var webApiClient = new WebApiClient(parameter.JomuinId);
 				var resultList = await webApiClient.CallSpecialApiAsync<AlcoholSokuteiParameter, AlcoholSokuteiEntity>(SpecialAction.StoreAlcoholCheckKekka, parameter);
@@ -356,6 +370,7 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMeasure
 			}
 			catch (Exception e)
 			{
+				storeFailed = true;
 				Logger.Error(e, "アルコール測定結果登録失敗");
 				await Application.Current.MainPage.DisplayAlert("エラー", $"アルコール測定結果の登録が失敗しました。\n{e.Message}", "OK");
 			}
