@@ -173,9 +173,10 @@ namespace BeltaRix.MobileTenko.ViewModels.ContentsConfirmed
                         else if(returnApproach == Approach.RemoteBiocertification)
                         {
                             Logger.Error("遠隔点呼の要件を満たしていません。(生体認証)");
+                            UserDialogs.Instance.HideLoading();
                             await UserDialogs.Instance.AlertAsync($"顔認証を実施していないため、呼出できません。", "エラー", "OK");
-                            // The loading overlay stays visible during this alert until the
-                            // finally block runs.
+                            // The loading overlay is hidden before this alert; the finally
+                            // block hides it again, which is harmless.
                             return;
                         }
                     }
