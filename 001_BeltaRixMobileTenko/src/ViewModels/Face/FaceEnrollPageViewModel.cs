@@ -67,8 +67,8 @@ namespace BeltaRix.MobileTenko.ViewModels.Face
             PicturePath = new ReactiveProperty<string>().AddTo(Disposable);
             CanTakePicture = new ReactiveProperty<bool>(true).AddTo(Disposable);
 
-            // Disabling CanTakePicture on the first press also disables this command, so the
-            // shutter fires at most once per view model instance.
+            // Disabling CanTakePicture on the first press also disables this command, so a second
+            // tap is ignored; a failed face check enables it again.
             ShootingCommand = CanTakePicture.ToReactiveCommand(true).AddTo(Disposable);
             ShootingCommand.Subscribe(() => { DoTakePicture(); });
             CancelCommand = new AsyncReactiveCommand().AddTo(Disposable);
@@ -160,11 +160,20 @@ namespace BeltaRix.MobileTenko.ViewModels.Face
                         new NavigationParameters { { "path", path }, { "user", User }, { "canStoreFace", canStoreFace } });
                 });
             }
+            catch (Exception)
+            {
+                // 失敗時は再撮影できるように戻す
+                captured = false;
+                Device.BeginInvokeOnMainThread(() =>
+                {
+                    IsVisiblePreview.Value = true;
+                    CanTakePicture.Value = true;
+                    UserDialogs.Instance.Alert("顔画像の検証に失敗しました。", "エラー", "OK");
+                });
+            }
             finally
             {
-                // The finally hides the loader even when the check throws; the exception then
-                // escapes this async void method, and captured stays true, blocking any further
-                // capture.
+                // The finally hides the loader even when the check throws.
                 Device.BeginInvokeOnMainThread(() =>
                 {
                     UserDialogs.Instance.HideLoading();
