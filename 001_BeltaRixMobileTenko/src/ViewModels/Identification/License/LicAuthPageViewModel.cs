@@ -49,6 +49,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
 
         private NfcReader reader;
         private bool isCompleted;
+        private bool isLeft;
         private Task progressTimeTask;
         private IdentificationParameter identificationParam;
         #endregion
@@ -63,15 +64,21 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
             // completion callbacks follow the driver through the flow.
             identificationParam = parameters.GetValue<IdentificationParameter>("identificationParam");
             ProgressValue.Value = 0.0;
+            isLeft = false;
             // The progress timer starts before the prompt is spoken, so the bar moves while the
             // voice plays.
             this.progressTimeTask = this.ProgressTime();
             await MessageSpeaker.SpeakAsync("I4505");
+            if (isLeft)
+            {
+                return;
+            }
             await ReadAsync();
         }
 
         public override async void OnNavigatedFrom(INavigationParameters parameters)
         {
+            isLeft = true;
             if (this.reader != null)
             {
                 // Cancel the pending read before disposing it. Leaving the page this way makes
