@@ -317,56 +317,64 @@ namespace BeltaRix.MobileTenko.ViewModels.Message
         private async Task OnButtonNext()
         {
             UserDialogs.Instance.ShowLoading("Loading");
-
-            // Stopping first finalizes any recording in progress, so its file exists before it is
-            // moved.
-            await ExecuteStopAsync();
-
-            // fileName is null when nothing has been recorded on this screen. File.Exists returns
-            // false for the empty string, so the else branch stores empty paths.
-            var file = fileName ?? string.Empty;
-
-            // 入力内容を保持する
-            var page = TenkoManager.ProcessData.DrivingStatus;
-            // A null note is stored as an empty string.
-            page.Message = Biko.Value ?? string.Empty;
-            if (File.Exists(file))
+            try
             {
-                var dir = Path.GetDirectoryName(file);
-                // The saved name is fixed per activity, so recording again on this step replaces
-                // the previous saved file.
-                var newFile = Path.Combine(dir, $"{ActivityIds.DrivingStatusEntry}.wav");
-                if (File.Exists(newFile))
+                // Stopping first finalizes any recording in progress, so its file exists before it is
+                // moved.
+                await ExecuteStopAsync();
+
+                // fileName is null when nothing has been recorded on this screen. File.Exists returns
+                // false for the empty string, so the else branch stores empty paths.
+                var file = fileName ?? string.Empty;
+
+                // 入力内容を保持する
+                var page = TenkoManager.ProcessData.DrivingStatus;
+                // A null note is stored as an empty string.
+                page.Message = Biko.Value ?? string.Empty;
+                if (File.Exists(file))
                 {
-                    File.Delete(newFile);
+                    var dir = Path.GetDirectoryName(file);
+                    // The saved name is fixed per activity, so recording again on this step replaces
+                    // the previous saved file.
+                    var newFile = Path.Combine(dir, $"{ActivityIds.DrivingStatusEntry}.wav");
+                    // File.Move in .NET Standard 2.0 throws if the target exists, so any earlier file
+                    // under the target name is deleted first. A recording kept from an earlier visit
+                    // already has that name.
+                    if (file != newFile)
+                    {
+                        if (File.Exists(newFile))
+                        {
+                            File.Delete(newFile);
+                        }
+                        File.Move(file, newFile);
+                    }
+                    // Only the local path is kept for the new recording, and RecordingFilePath is
+                    // cleared.
+                    page.RecordingFilePath = string.Empty;
+                    page.RecordingLocalFilePath = newFile;
                 }
-                // File.Move in .NET Standard 2.0 throws if the target exists, so any earlier file
-                // under the target name is deleted first.
-                File.Move(file, newFile);
-                // Only the local path is kept for the new recording, and RecordingFilePath is
-                // cleared.
-                page.RecordingFilePath = string.Empty;
-                page.RecordingLocalFilePath = newFile;
+                else
+                {
+                    page.RecordingFilePath = string.Empty;
+                    page.RecordingLocalFilePath = string.Empty;
+                }
+                TenkoManager.ProcessData.DrivingStatus = page;
+
+                var activityManger = TenkoManager.ActivityManager;
+                // 運行状況項目終了
+                activityManger.GetActivity(ActivityIds.DrivingStatusEntry).Finished = true;
+
+                // 次のアクティビティを取得
+                var nextActivity = activityManger.GetNextActivityTopView();
+
+                // 画面遷移
+                await NavigationService.NavigateAsync("/MainPage/NavigationPage/" + nextActivity);
             }
-            else
+            finally
             {
-                page.RecordingFilePath = string.Empty;
-                page.RecordingLocalFilePath = string.Empty;
+                // The loading dialog is hidden after navigation completes or if any step fails.
+                UserDialogs.Instance.HideLoading();
             }
-            TenkoManager.ProcessData.DrivingStatus = page;
-
-            var activityManger = TenkoManager.ActivityManager;
-            // 運行状況項目終了
-            activityManger.GetActivity(ActivityIds.DrivingStatusEntry).Finished = true;
-
-            // 次のアクティビティを取得
-            var nextActivity = activityManger.GetNextActivityTopView();
-
-            // 画面遷移
-            await NavigationService.NavigateAsync("/MainPage/NavigationPage/" + nextActivity);
-
-            // The loading dialog is hidden only after navigation completes.
-            UserDialogs.Instance.HideLoading();
         }
 
         /// <summary>
