@@ -234,50 +234,60 @@ namespace BeltaRix.MobileTenko.ViewModels.Message
         private async Task OnButtonNext()
         {
             UserDialogs.Instance.ShowLoading("Loading");
-            // Any recording must be stopped first. Stopping is what sets fileName to the
-            // recognizer's file, so the move below sees the finished recording.
-            await ExecuteStopAsync();
-
-            //元ファイル名
-            var tempFileName = this.fileName ?? string.Empty;
-
-            var notify = TenkoManager.ProcessData.NotificationContent;
-            notify.Message = Biko.Value ?? string.Empty;
-
-            if (File.Exists(tempFileName))
+            try
             {
-                // Whatever name the recording had, it is saved as "<MessageEntry id>.wav" in the
-                // same folder. File.Move throws if the target already exists, so an existing file
-                // with that name is deleted first.
-                var newFileName = Path.Combine(Path.GetDirectoryName(tempFileName), ActivityIds.MessageEntry + ".wav");
-                if (File.Exists(newFileName))
+                // Any recording must be stopped first. Stopping is what sets fileName to the
+                // recognizer's file, so the move below sees the finished recording.
+                await ExecuteStopAsync();
+
+                //元ファイル名
+                var tempFileName = this.fileName ?? string.Empty;
+
+                var notify = TenkoManager.ProcessData.NotificationContent;
+                notify.Message = Biko.Value ?? string.Empty;
+
+                if (File.Exists(tempFileName))
                 {
-                    File.Delete(newFileName);
+                    // Whatever name the recording had, it is saved as "<MessageEntry id>.wav" in the
+                    // same folder. File.Move throws if the target already exists, so an existing file
+                    // with that name is deleted first. A recording kept from an earlier visit already
+                    // has that name.
+                    var newFileName = Path.Combine(Path.GetDirectoryName(tempFileName), ActivityIds.MessageEntry + ".wav");
+                    if (tempFileName != newFileName)
+                    {
+                        if (File.Exists(newFileName))
+                        {
+                            File.Delete(newFileName);
+                        }
+                        File.Move(tempFileName, newFileName);
+                    }
+
+                    // Only the local path is set here. RecordingFilePath is always cleared, whether or
+                    // not a recording exists.
+                    notify.RecordingFilePath = string.Empty;
+                    notify.RecordingLocalFilePath = newFileName;
                 }
-                File.Move(tempFileName, newFileName);
+                else
+                {
+                    notify.RecordingFilePath = string.Empty;
+                    notify.RecordingLocalFilePath = string.Empty;
+                }
 
-                // Only the local path is set here. RecordingFilePath is always cleared, whether or
-                // not a recording exists.
-                notify.RecordingFilePath = string.Empty;
-                notify.RecordingLocalFilePath = newFileName;
+                TenkoManager.ProcessData.NotificationContent = notify;
+
+                var manager = TenkoManager.ActivityManager;
+                var current = manager.GetActivity(ActivityIds.MessageEntry);
+                // This step is marked finished before the next step is looked up, so
+                // GetNextActivityTopView moves past this page.
+                current.Finished = true;
+                var next = manager.GetNextActivityTopView();
+
+                await NavigationService.NavigateAsync($"/MainPage/NavigationPage/{next}");
             }
-            else
+            finally
             {
-                notify.RecordingFilePath = string.Empty;
-                notify.RecordingLocalFilePath = string.Empty;
+                UserDialogs.Instance.HideLoading();
             }
-
-            TenkoManager.ProcessData.NotificationContent = notify;
-
-            var manager = TenkoManager.ActivityManager;
-            var current = manager.GetActivity(ActivityIds.MessageEntry);
-            // This step is marked finished before the next step is looked up, so
-            // GetNextActivityTopView moves past this page.
-            current.Finished = true;
-            var next = manager.GetNextActivityTopView();
-
-            await NavigationService.NavigateAsync($"/MainPage/NavigationPage/{next}");
-            UserDialogs.Instance.HideLoading();
         }
 
 
