@@ -228,8 +228,8 @@ namespace BeltaRix.MobileTenko.ViewModels.WorkContact
                 {
                     // The first item with a set correct answer that differs from its selection
                     // stops the flow. Items with an empty correct answer accept anything. A null
-                    // SelectedAnswer on a checked item throws here.
-                    if (!string.IsNullOrEmpty(grp.Question.CorrectAnswer) && !grp.Question.SelectedAnswer.Equals(grp.Question.CorrectAnswer))
+                    // SelectedAnswer on a checked item counts as a wrong answer.
+                    if (!string.IsNullOrEmpty(grp.Question.CorrectAnswer) && !grp.Question.CorrectAnswer.Equals(grp.Question.SelectedAnswer))
                     {
                         //中断画面へ
                         var parameter = new NavigationParameters
