@@ -17,9 +17,9 @@ namespace BeltaRix.MobileTenko.Droid.Permissions
         {
             get
             {
-                // Every entry is flagged as a runtime permission, so Essentials checks and
-                // requests the whole list as one status. Each entry must also be declared in the
-                // app manifest. The list is rebuilt on every access.
+                // Entries flagged as runtime permissions are checked and requested by Essentials
+                // as one status. Each entry must also be declared in the app manifest. The list is
+                // rebuilt on every access.
                 var permissions = new List<(string, bool)>
                 {
                     (Manifest.Permission.AccessCoarseLocation, true),
@@ -33,9 +33,9 @@ namespace BeltaRix.MobileTenko.Droid.Permissions
                     (Manifest.Permission.ModifyAudioSettings, true),
                     (Manifest.Permission.RecordAudio, true),
                     (Manifest.Permission.ReadExternalStorage, true),
-                    (Manifest.Permission.ReadUserDictionary, true),
+                    (Manifest.Permission.ReadUserDictionary, false),
                     (Manifest.Permission.WriteExternalStorage, true),
-                    (Manifest.Permission.WriteUserDictionary, true),
+                    (Manifest.Permission.WriteUserDictionary, false),
                     (Manifest.Permission.Nfc, true),
                 };
                 return permissions.ToArray();
