@@ -181,7 +181,7 @@ namespace BeltaRix.MobileTenko.Droid.Sound
         }
         public async Task StopRecording()
         {
-            taskCompletionSource?.SetResult(null);
+            taskCompletionSource?.TrySetResult(null);
             int count = 0;
             while (isRunning)
             {
