@@ -242,6 +242,10 @@ namespace Android.Media
 
         public void ReleaseOutputBuffer(int index, bool render) => throw new InvalidOperationException();
 
+        public void Stop() => throw new InvalidOperationException();
+
+        public void Release() => throw new InvalidOperationException();
+
         public sealed class BufferInfo : Java.Lang.Object
         {
             public MediaCodecBufferFlags Flags { get; set; }

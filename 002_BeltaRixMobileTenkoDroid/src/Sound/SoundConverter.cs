@@ -37,6 +37,7 @@ namespace BeltaRix.MobileTenko.Droid.Sound
 
         public void Run()
         {
+            MediaCodec mediaCodec = null;
             try
             {
                 var cachedInputFile = new File(this.InputFilePath);
@@ -54,7 +55,7 @@ namespace BeltaRix.MobileTenko.Droid.Sound
                 mediaFormat.SetInteger(MediaFormat.KeyBitRate, CompressedAudioFileBitRate);
                 mediaFormat.SetInteger(MediaFormat.KeyMaxInputSize, 16384);
 
-                var mediaCodec = MediaCodec.CreateEncoderByType(CompressedAudioFileMimeType);
+                mediaCodec = MediaCodec.CreateEncoderByType(CompressedAudioFileMimeType);
                 mediaCodec.Configure(mediaFormat, null, null, MediaCodecConfigFlags.Encode);
                 mediaCodec.Start();
 
@@ -135,6 +136,7 @@ namespace BeltaRix.MobileTenko.Droid.Sound
                 } while (outBufferInfo.Flags != MediaCodecBufferFlags.EndOfStream);
 
                 fileInputStream.Close();
+                mediaCodec.Stop();
                 mediaMuxer.Stop();
                 mediaMuxer.Release();
                 Android.Util.Log.Verbose(LogTag, "圧縮完了 ...");
@@ -154,6 +156,10 @@ namespace BeltaRix.MobileTenko.Droid.Sound
             {
                 Android.Util.Log.Error(LogTag, e, "その他のエラー!");
                 this.OnError?.Invoke("その他のエラーが発生しました。");
+            }
+            finally
+            {
+                mediaCodec?.Release();
             }
         }
     }
