@@ -302,6 +302,7 @@ namespace BeltaRix.MobileTenko.Models
                     // データをコピー
                     Version = data.Version;
                     OperationMode = data.OperationMode;
+                    CarNumber = data.CarNumber;
                     License = data.License;
                     Health = data.Health;
                     Inspection = data.Inspection;
@@ -315,6 +316,7 @@ namespace BeltaRix.MobileTenko.Models
                     ReconnectCounter = data.ReconnectCounter;
                     IsStopped = data.IsStopped;
                     ManagerBaseCode = data.ManagerBaseCode;
+                    TransmissionMatters = data.TransmissionMatters;
                     // The lists are get-only, so they are emptied and refilled in place.
                     // References to them held elsewhere keep seeing the loaded items.
                     WorkContactResults.Clear();
@@ -376,6 +378,7 @@ namespace BeltaRix.MobileTenko.Models
 
             if (!Object.Equals(this.Version, other.Version)
                 || !Object.Equals(this.OperationMode, other.OperationMode)
+                || !Object.Equals(this.CarNumber, other.CarNumber)
                 || this.License != other.License
                 || this.Health != other.Health
                 || this.Inspection != other.Inspection
