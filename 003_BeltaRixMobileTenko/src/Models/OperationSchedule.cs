@@ -53,6 +53,8 @@ namespace BeltaRix.MobileTenko.Models
                         item.PropertyChanged -= ConfirmItem_PropertyChanged;
                     }
                 }
+
+                AllConfirmed = Instructions.All(item => item.Confirmed);
             };
         }
 
@@ -192,7 +194,7 @@ namespace BeltaRix.MobileTenko.Models
         /// <returns>ハッシュ値</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (CustomerName?.GetHashCode() ?? 0) ^ ServiceType.GetHashCode() ^ Instructions.Count;
         }
 
         /// <summary>
