@@ -53,7 +53,17 @@ namespace BeltaRix.MobileTenko.Models
         /// <summary>ハッシュコードを取得</summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (SelectedAnswer?.GetHashCode() ?? 0);
+                hash = hash * 31 + (CorrectAnswer?.GetHashCode() ?? 0);
+                foreach (var answer in Answers)
+                {
+                    hash = hash * 31 + (answer?.GetHashCode() ?? 0);
+                }
+                return hash;
+            }
         }
 
         public override bool Equals(object obj)
