@@ -39,7 +39,10 @@ namespace BeltaRix.MobileTenko.Models
         /// <summary>ハッシュコードを取得</summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (ContactSeq * 397) ^ (SelectedAnswer != null ? SelectedAnswer.GetHashCode() : 0);
+            }
         }
 
         public override bool Equals(object obj)
