@@ -301,7 +301,7 @@ namespace BeltaRix.MobileTenko.Transactions
             {
                 // Vehicle delivery is keyed on the car number rather than the driver, and the
                 // count is raised by one as for drivers.
-                var results = ProcessData.WorkContacts.Where(x => x.Destination == WorkContactDestination.Vehicle).ToList();
+                var results = workContacts.Where(x => x.Destination == WorkContactDestination.Vehicle).ToList();
 
                 if (results.Count > 0)
                 {
