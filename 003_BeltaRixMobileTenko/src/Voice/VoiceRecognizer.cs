@@ -27,6 +27,8 @@ namespace BeltaRix.MobileTenko.Voice
         /// </summary>
         private volatile bool isRunning = false;
 
+        private readonly object startLock = new object();
+
         public VoiceRecognizer()
         {
         }
@@ -44,21 +46,24 @@ namespace BeltaRix.MobileTenko.Voice
         public async Task StartRecognitionAsync()
         {
             // Starting again while a session runs throws.
-            if (isRunning)
+            lock (startLock)
             {
-                throw new InvalidOperationException("すでに音声認識中です。");
+                if (isRunning)
+                {
+                    throw new InvalidOperationException("すでに音声認識中です。");
+                }
+
+                isRunning = true;
+
+                // Completed by Canceled, SessionStopped or StopRecognitionAsync. Until then the
+                // session stays open.
+                recognitionTask = new TaskCompletionSource<int>();
             }
 
             // The whole session runs on the thread pool. The returned task completes only after
             // recognition and recording have both stopped.
             await Task.Run(async () =>
             {
-                isRunning = true;
-
-                // Completed by Canceled, SessionStopped or StopRecognitionAsync. Until then the
-                // session stays open.
-                recognitionTask = new TaskCompletionSource<int>();
-
                 try
                 {
                     var recorder = DependencyService.Get<ISoundRecorder>(DependencyFetchTarget.GlobalInstance);
@@ -179,9 +184,10 @@ namespace BeltaRix.MobileTenko.Voice
         {
             // Releases the wait in the running session, then polls every 10 ms until the worker's
             // finally clears isRunning.
-            if (recognitionTask is not null)
+            var task = recognitionTask;
+            if (task is not null)
             {
-                recognitionTask.SetResult(0);
+                task.TrySetResult(0);
             }
 
             while (isRunning)
