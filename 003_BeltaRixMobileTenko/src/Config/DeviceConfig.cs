@@ -362,7 +362,7 @@ namespace BeltaRix.MobileTenko.Config
             /// ハッシュコードを取得
             /// </summary>
             /// <returns>ハッシュコード</returns>
-            public override int GetHashCode() => base.GetHashCode();
+            public override int GetHashCode() => Count;
 
             /// <summary>
             /// 比較

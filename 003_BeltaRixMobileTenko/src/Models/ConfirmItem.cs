@@ -40,7 +40,7 @@ namespace BeltaRix.MobileTenko.Models
         /// <summary>ハッシュコードを取得</summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Key?.GetHashCode() ?? 0;
         }
 
         public override bool Equals(object obj)

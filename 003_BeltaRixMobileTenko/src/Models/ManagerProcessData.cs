@@ -337,7 +337,7 @@ namespace BeltaRix.MobileTenko.Models
         /// <returns>ハッシュ値</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Version?.GetHashCode() ?? 0;
         }
 
         /// <summary>

@@ -45,7 +45,7 @@ namespace BeltaRix.MobileTenko.Models
         /// <summary>ハッシュコードを取得</summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return FcmToken?.GetHashCode() ?? 0;
         }
 
         /// <summary>

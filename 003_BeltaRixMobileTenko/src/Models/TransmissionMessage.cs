@@ -59,7 +59,7 @@ namespace BeltaRix.MobileTenko.Models
         /// <summary>ハッシュコードを取得</summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return SagyoCode?.GetHashCode() ?? 0;
         }
 
         public override bool Equals(object obj)

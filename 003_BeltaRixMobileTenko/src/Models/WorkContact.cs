@@ -162,7 +162,7 @@ namespace BeltaRix.MobileTenko.Models
         /// <summary>ハッシュコードを取得</summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ContactSeq.GetHashCode();
         }
 
         public override bool Equals(object obj)
