@@ -112,6 +112,12 @@ namespace BeltaRix.MobileTenko.ViewModels.License
 
                 await MessageSpeaker.SpeakAsync("I4505");
 
+                // OnNavigatedFrom sets isCompleted, so a page left during the prompt reads nothing.
+                if (isCompleted)
+                {
+                    return;
+                }
+
                 await Activity.Start();
             }
             catch (Exception e)

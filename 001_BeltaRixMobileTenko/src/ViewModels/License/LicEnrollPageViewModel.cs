@@ -49,6 +49,12 @@ namespace BeltaRix.MobileTenko.ViewModels.License
             // 免許証登録開始音声案内
             await MessageSpeaker.SpeakAsync("I4505");
 
+            // OnNavigatedFrom clears the reader, so a page left during the prompt reads nothing.
+            if (reader == null)
+            {
+                return;
+            }
+
             // プログレスバー進捗処理
             var progressTask = ProgressTime();
 
