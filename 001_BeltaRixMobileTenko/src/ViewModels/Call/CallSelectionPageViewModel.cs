@@ -115,6 +115,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Call
                     else if (newApproach == Enums.Approach.RemoteBiocertification)
                     {
                         Logger.Error("遠隔点呼の要件を満たしていません。(生体認証)");
+                        UserDialogs.Instance.HideLoading();
                         await UserDialogs.Instance.AlertAsync("顔認証を実施していないため、呼出できません。", "エラー", "OK");
                         // Returns without calling SelectApproach; the finally block still hides
                         // the loading dialog.

@@ -120,6 +120,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Setting
                     {
                         // When any step fails, the screen stays here and the user can run the
                         // unlink again.
+                        UserDialogs.Instance.HideLoading();
                         await UserDialogs.Instance.AlertAsync("法人解除が失敗しました。", "エラー", "OK");
                     }
                 }
