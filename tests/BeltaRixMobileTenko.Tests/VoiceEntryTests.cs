@@ -49,6 +49,23 @@ namespace BeltaRixMobileTenko.Tests
         }
 
         [Fact]
+        public void RecordingsKeptFromAnEarlierVisitToTheirStepAreStoredWhenTheStepIsLeftAgain()
+        {
+            using var server = OnlyTheReports();
+
+            // Each step is opened again from the roll call's menu and left with 次へ, its recording untouched.
+            var (exitCode, screen) = Report(server, "tap 6\nwait 録音中\nsay 渋滞なし\nwait 渋滞なし\ntap 6\nwait 停止中\ntap 次へ\n"
+                + "wait 交代運転者への通告内容を\ntap 6\nwait 録音中\nsay 交替なし\nwait 交替なし\ntap 6\nwait 停止中\ntap 次へ\n"
+                + "wait 点呼方法を選択\ntap 1\nwait 点呼項目一覧\ntap 5\nwait 道路・運行の状況を\ntap 次へ\n"
+                + "wait 点呼方法を選択\ntap 1\nwait 点呼項目一覧\ntap 6\nwait 交代運転者への通告内容を\ntap 次へ\n");
+
+            Assert.Equal(0, exitCode);
+            var seq = Rows(server, "tenkokiroku").Single()["tenko_seq"];
+            var voice = $"{server.Url}files/voice/00011001-{seq}-";
+            Assert.Equal(new[] { $"0070 渋滞なし {voice}0070.wav", $"0080 交替なし {voice}0080.wav" }, Messages(server));
+        }
+
+        [Fact]
         public void TheCountdownStopsTheRecordingWhichPlaysAndADeletedRecordingAndItsTextAreNotStored()
         {
             using var server = OnlyTheReports();
