@@ -54,6 +54,21 @@ namespace BeltaRixMobileTenko.Tests
         }
 
         [Fact]
+        public void AMeasurementTheServerDoesNotStoreOffersARetryOrTheAbortOnly()
+        {
+            using var server = new TenkoServerTests.Server();
+            // Without the corporation's threshold the server refuses the result.
+            server.Post("hojinalcoholsettei/delete/", "{\"hojin_code_match\":\"0001\"}");
+
+            var (exitCode, screen) = Phone.Run(ToTheBreath + Blow("0.00") + "wait 登録が失敗しました 30\nanswer OK\nwait 再測定\nquit\n", Phone.DataFolder(server.Url));
+
+            Assert.Equal(0, exitCode);
+            Assert.Contains("label: アルコール測定結果の登録が失敗しました。", screen);
+            Assert.DoesNotContain("アルコールチェックが完了しました", screen);
+            Assert.DoesNotContain("button: 次へ", screen);
+        }
+
+        [Fact]
         public void ACheckerThatDropsTheLinkEndsTheRequiredMeasurementWithTheCommunicationError()
         {
             using var server = new TenkoServerTests.Server();
