@@ -177,12 +177,12 @@ namespace BeltaRix.MobileTenko.Activities
                 // result stored above is left with its initial values.
                 return;
             }
-            catch (NfcExxception s)
+            catch (NfcExxception ex)
             {
                 result.IsSuccess = false;
-                result.ErrorMessage = s.Message;
+                result.ErrorMessage = ex.Message;
 
-                Logger.Error(s,ActivityName + "通信障害");
+                Logger.Error(ex,ActivityName + "通信障害");
             }
             catch (Exception e)
             {

@@ -105,10 +105,10 @@ namespace BeltaRix.MobileTenko.Behaviors
         {
             // A static callback is used because the property is registered with a static delegate.
             // Any other bindable type is ignored.
-            if (bindable is OverRangeBehavior binding)
+            if (bindable is OverRangeBehavior behavior)
             {
                 var value = (bool)newValue;
-                binding.ChengeColor(value);
+                behavior.ChengeColor(value);
 
             }
         }

@@ -264,7 +264,7 @@ namespace BeltaRix.MobileTenko.Controls
             WebRtcParameter parameter = newValue as WebRtcParameter;
 
             var size = GetVideoSize(parameter);
-            var resolution = GetVideoResolution(parameter);
+            var frameRate = GetVideoFrameRate(parameter);
 
             // Every string is escaped before it is put inside single quotes. IceServers must hold
             // at least six entries, or indexing throws. The script is only stored here and runs on
@@ -284,8 +284,8 @@ namespace BeltaRix.MobileTenko.Controls
              + $"onChangeConnectionConfig();\n"
              + $"videoWidth = {size.Item1};\n"
              + $"videoHeight = {size.Item2};\n"
-             + $"idealFrameRate = {resolution.Item1};\n"
-             + $"maxFrameRate = {resolution.Item2};\n"
+             + $"idealFrameRate = {frameRate.Item1};\n"
+             + $"maxFrameRate = {frameRate.Item2};\n"
              + $"videoEnabled = {parameter.VideoEnabled.ToString().ToLower()};\n"
              + $"audioEnabled = {parameter.AudioEnabled.ToString().ToLower()};\n"
              + $"selectedAudio = '{EscapeJs(parameter.AudioDeviceName)}';\n"
@@ -757,31 +757,31 @@ namespace BeltaRix.MobileTenko.Controls
         }
 
         /// <summary>
-        /// ビデオ解像度を取得
+        /// フレームレートを取得
         /// </summary>
         /// <param name="parameter"></param>
         /// <returns></returns>
-        private (int, int) GetVideoResolution(WebRtcParameter parameter)
+        private (int, int) GetVideoFrameRate(WebRtcParameter parameter)
         {
-            (int, int) size = (12, 15);
+            (int, int) frameRate = (12, 15);
 
             if (parameter.VideoFrameRate == VideoFrameRate.Low)
             {
-                size.Item1 = 5;
-                size.Item2 = 10;
+                frameRate.Item1 = 5;
+                frameRate.Item2 = 10;
             }
             else if (parameter.VideoFrameRate == VideoFrameRate.High)
             {
-                size.Item1 = 24;
-                size.Item2 = 30;
+                frameRate.Item1 = 24;
+                frameRate.Item2 = 30;
             }
             else
             {
-                size.Item1 = 12;
-                size.Item2 = 15;
+                frameRate.Item1 = 12;
+                frameRate.Item2 = 15;
             }
 
-            return size;
+            return frameRate;
         }
     }
 }

@@ -153,13 +153,13 @@ namespace BeltaRix.MobileTenko.Dialogs
                 // initial emission of IsCheckedPortable, which stays false here.
                 IsCheckedMounted.Value = true;
                 // 拠点コンボボックスベースID(拠点ID+ベース番号の結合)が保持しているベースコードのベースが属する拠点IDと一致する拠点コンボボックスのItemSourceから拠点IDを検索し見つかった場合、該当拠点を選択状態にする
-                var base_x = TenkoBases.Where(x => x.Code == baseCode);
+                var matchingBases = TenkoBases.Where(x => x.Code == baseCode);
                 // If no site has the stored code, nothing is selected and OK stays disabled until
                 // the user picks a site. If several match, the first one is used.
-                if (base_x.Any())
+                if (matchingBases.Any())
                 {
                     // 拠点が見つかった場合
-                    SelectedTenkoBase.Value = base_x.First();
+                    SelectedTenkoBase.Value = matchingBases.First();
                     // The combo is already enabled from the constructor's first emission, so the
                     // selection above has already turned OK on; this order is harmless.
                     IsEnabledBase.Value = true;

@@ -61,7 +61,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
 
         public bool IsReading { get; private set; }
 
-        private CancellationTokenSource CancellationToken { get; set; }
+        private CancellationTokenSource CancellationSource { get; set; }
 
 
         #endregion
@@ -90,18 +90,18 @@ namespace BeltaRix.MobileTenko.Devices.NFC
 
             IsReading = true;
             // Each read gets a fresh token source, so Stop cancels whichever read is current.
-            this.CancellationToken = new CancellationTokenSource();
+            this.CancellationSource = new CancellationTokenSource();
             try
             {
-                return await this.ReadInnerAsync(millisecondTimeout, this.CancellationToken.Token);
+                return await this.ReadInnerAsync(millisecondTimeout, this.CancellationSource.Token);
 
             }
             finally
             {
                 // Disposed and nulled on every exit, so a later Stop finds null and does nothing
                 // instead of touching a disposed source.
-                this.CancellationToken.Dispose();
-                this.CancellationToken = null;
+                this.CancellationSource.Dispose();
+                this.CancellationSource = null;
                 IsReading = false;
             }
         }
@@ -166,7 +166,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
                  // CancellationTokenSource.Cancel runs registered callbacks synchronously. Running
                  // it on the thread pool keeps the callback that releases the wait off the
                  // caller's thread.
-                 this.CancellationToken?.Cancel();
+                 this.CancellationSource?.Cancel();
             });
         }
 
@@ -188,7 +188,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
         /// 免許証情報を読み取る
         /// </summary>
         /// <returns>ドライバー情報</returns>
-        private async Task<DriversLicense> ReadInnerAsync(int millisecondTimeout, System.Threading.CancellationToken cancellationToken = default(CancellationToken))
+        private async Task<DriversLicense> ReadInnerAsync(int millisecondTimeout, CancellationToken cancellationToken = default(CancellationToken))
         {
             var result = await System.Threading.Tasks.Task.Run(() =>
             {

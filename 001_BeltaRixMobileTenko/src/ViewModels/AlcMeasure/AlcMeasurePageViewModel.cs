@@ -51,11 +51,11 @@ namespace BeltaRix.MobileTenko.ViewModels.AlcMeasure
             ImgPath = new ReactivePropertySlim<string>().AddTo(Disposable);
             IsVisiblePreview = new ReactiveProperty<bool>(true).AddTo(Disposable);
 
-            var tp   = ActivityManager.CurrentCallType;
+            var callType = ActivityManager.CurrentCallType;
 
             // Whether skipping is allowed depends on the current call type, so the same activity
             // can be required for one type and optional for another.
-            if (Activity.GetCondition(tp).Required)
+            if (Activity.GetCondition(callType).Required)
             {
                 //スキップ不可に設定
                 IsVisibleSkip.Value = false;                

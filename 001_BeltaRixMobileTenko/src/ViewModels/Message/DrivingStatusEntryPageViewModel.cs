@@ -328,9 +328,9 @@ namespace BeltaRix.MobileTenko.ViewModels.Message
                 var file = fileName ?? string.Empty;
 
                 // 入力内容を保持する
-                var page = TenkoManager.ProcessData.DrivingStatus;
+                var drivingStatus = TenkoManager.ProcessData.DrivingStatus;
                 // A null note is stored as an empty string.
-                page.Message = Biko.Value ?? string.Empty;
+                drivingStatus.Message = Biko.Value ?? string.Empty;
                 if (File.Exists(file))
                 {
                     var dir = Path.GetDirectoryName(file);
@@ -350,15 +350,15 @@ namespace BeltaRix.MobileTenko.ViewModels.Message
                     }
                     // Only the local path is kept for the new recording, and RecordingFilePath is
                     // cleared.
-                    page.RecordingFilePath = string.Empty;
-                    page.RecordingLocalFilePath = newFile;
+                    drivingStatus.RecordingFilePath = string.Empty;
+                    drivingStatus.RecordingLocalFilePath = newFile;
                 }
                 else
                 {
-                    page.RecordingFilePath = string.Empty;
-                    page.RecordingLocalFilePath = string.Empty;
+                    drivingStatus.RecordingFilePath = string.Empty;
+                    drivingStatus.RecordingLocalFilePath = string.Empty;
                 }
-                TenkoManager.ProcessData.DrivingStatus = page;
+                TenkoManager.ProcessData.DrivingStatus = drivingStatus;
 
                 var activityManger = TenkoManager.ActivityManager;
                 // 運行状況項目終了
