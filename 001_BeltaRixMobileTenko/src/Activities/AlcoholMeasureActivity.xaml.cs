@@ -57,8 +57,7 @@ namespace BeltaRix.MobileTenko.Activities
             // The device table is loaded here, so Enabled is fixed when the activity is built and
             // does not follow later config changes.
             DeviceConfig.Load();
-            var info = DeviceConfig.Devices[DeviceConfig.DeviceIdAlcSociacNeo];
-            this.Enabled = info.Enabled;
+            this.Enabled = DeviceConfig.Devices[DeviceConfig.DeviceIdAlcSociacNeo].Enabled;
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ namespace BeltaRix.MobileTenko.Activities
             : base(tenkoManager)
         {
             DeviceConfig.Load();
-            var info = DeviceConfig.Devices[DeviceConfig.DeviceIdNfcCardReader];
-            this.Enabled = info.Enabled;
+            this.Enabled = DeviceConfig.Devices[DeviceConfig.DeviceIdNfcCardReader].Enabled;
         }
 
         #region プロパティ

@@ -407,8 +407,7 @@ namespace BeltaRix.MobileTenko.Controls
             if (message == "initialized")
             {
                 Logger.Info($"初期化完了 ローカルVideo開始");
-                string js = $"startVideo();";
-                await CallExecuteJavascriptAsync(js);
+                await CallExecuteJavascriptAsync("startVideo();");
             }
             // ローカルVideoの再生完了を受信
             else if (message.StartsWith("localPlayed:"))
@@ -570,10 +569,9 @@ namespace BeltaRix.MobileTenko.Controls
         private async Task ConnectAsync()
         {
             // 相手側と接続開始
-            string js = $"connect();";
             // The timeout starts after the script has been dispatched, and only an accept message
             // stops it.
-            await CallExecuteJavascriptAsync(js);
+            await CallExecuteJavascriptAsync("connect();");
 
             timers[ConnectTimeoutTimer].SetTimer(ConnectTimeout);
         }
@@ -584,8 +582,7 @@ namespace BeltaRix.MobileTenko.Controls
         private async Task DisconnectAsync()
         {
             // 切断
-            string js = $"disconnect();";
-            await CallExecuteJavascriptAsync(js);
+            await CallExecuteJavascriptAsync("disconnect();");
             this.signalingConnected = false; // 接続フラグをクリア
         }
 
@@ -595,8 +592,7 @@ namespace BeltaRix.MobileTenko.Controls
         private async Task TerminateAsync()
         {
             // 切断
-            string js = $"disconnect();stopVideo();";
-            await CallExecuteJavascriptAsync(js);
+            await CallExecuteJavascriptAsync("disconnect();stopVideo();");
             this.signalingConnected = false; // 接続フラグをクリア
         }
 

@@ -559,8 +559,7 @@ namespace BeltaRix.MobileTenko.Devices.Alcohol
             {
                 // Service and characteristics of the tester. Notifications are read from the 0002
                 // characteristic and the command is written to 0003.
-                var customService = await device.GetServiceAsync(Guid.Parse("d68c0001-a21b-11e5-8cb8-0002a5d5c51b"));
-                this.service = customService;
+                this.service = await device.GetServiceAsync(Guid.Parse("d68c0001-a21b-11e5-8cb8-0002a5d5c51b"));
                 var notifyCharacteristic = await this.service.GetCharacteristicAsync(Guid.Parse("D68C0002-A21B-11E5-8CB8-0002A5D5C51B"));
                 this.characteristic = notifyCharacteristic;
                 // 非同期でデータを受信するイベントを設定

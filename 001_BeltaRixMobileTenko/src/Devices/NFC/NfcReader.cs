@@ -124,8 +124,7 @@ namespace BeltaRix.MobileTenko.Devices.NFC
             {
                 // The outcome goes out through events, not a return value. A licence gives
                 // SuccessfulCompletion and a null licence gives FailedResult.
-                var lic = await ReadAsync(15000);
-                this.DriversLicense = lic;
+                this.DriversLicense = await ReadAsync(15000);
 
                 if (DriversLicense != null)
                 {

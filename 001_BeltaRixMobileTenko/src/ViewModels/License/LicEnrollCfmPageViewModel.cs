@@ -91,8 +91,7 @@ namespace BeltaRix.MobileTenko.ViewModels.License
                 license = (DriversLicense)parameters["license"];
                 User.Value = (User)parameters["user"];
 
-                var isSuccess = (bool)parameters["isSuccess"];
-                IsSuccess.Value = isSuccess;
+                IsSuccess.Value = (bool)parameters["isSuccess"];
 
                 CanRetry.Value = (bool)parameters["canRetry"];
 

@@ -28,7 +28,7 @@ namespace BeltaRix.MobileTenko.ViewModels.PhysicalCondition
             : base(navigationService, tenkoManager)
         {
             Title = "睡眠時間入力";
-            DriverName = new ReactivePropertySlim<string>(((User)TenkoManager.ProcessData.Driver).Name).AddTo(Disposable);
+            DriverName = new ReactivePropertySlim<string>(TenkoManager.ProcessData.Driver.Name).AddTo(Disposable);
             // Range(-1, 26) yields -1..24; -1 becomes the blank entry, so the picker offers ""
             // then "0" to "24" hours (26 items).
             SleepTimeList = new ObservableCollection<string>(Enumerable.Range(-1, 26).Select(num => (num == -1) ? string.Empty : num.ToString()));

@@ -84,11 +84,8 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
                 // Cancel the pending read before disposing it. Leaving the page this way makes
                 // ReadAsync end with OperationCanceledException.
                 var r = this.reader;
-                if (r != null)
-                {
-                    await r.ReadCancel();
-                    r.Dispose();
-                }
+                await r.ReadCancel();
+                r.Dispose();
                 this.reader = null;
             }
 
