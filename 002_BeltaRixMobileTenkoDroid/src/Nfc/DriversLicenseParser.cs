@@ -51,12 +51,12 @@ namespace BeltaRix.MobileTenko.Droid.Nfc
                 // カード発行者データ
                 if (length == 0x0B & tag == 0x45)
                 {
-                    // For an 11-byte value at index, bytes index+3 to index+6 give the serial and
-                    // index+7 to index+10 give the revision, each as eight hex digits. For
+                    // For an 11-byte value at index, bytes index+3 to index+6 give the issuance date
+                    // and index+7 to index+10 give the expiry date, each as eight hex digits. For
                     // example, 01 02 0A FF gives "01020AFF".
-                    var serialNumber = ConvertByteToHexString(data, index + 3, 4);
-                    var revisionNumber = ConvertByteToHexString(data, index + 7, 4);
-                    return new DriversLicense(serialNumber, revisionNumber);
+                    var issuanceDate = ConvertByteToHexString(data, index + 3, 4);
+                    var expirationDate = ConvertByteToHexString(data, index + 7, 4);
+                    return new DriversLicense(issuanceDate, expirationDate);
                 }
                 // データ読み飛ばし
                 index += length;

@@ -201,8 +201,8 @@ namespace BeltaRix.MobileTenko.Droid.Sound
         /// <param name="audioLength">Length of PCM audio data in bytes. Length of header not included. </param>
         private static void WriteWavHeader(BinaryWriter writer, int channelCount, int sampleRate, int bitsPerSample, int audioLength = -1)
         {
-            var byteRate = (short)(channelCount * (bitsPerSample / 8));
-            var avgByteRate = sampleRate * byteRate;
+            var blockAlign = (short)(channelCount * (bitsPerSample / 8));
+            var byteRate = sampleRate * blockAlign;
 
             if (writer.BaseStream.CanSeek)
             {
@@ -233,9 +233,9 @@ namespace BeltaRix.MobileTenko.Droid.Sound
             // Sample Rate
             writer.Write(sampleRate);
             // Byte/Sec
-            writer.Write(avgByteRate);
-            // Bytes/Block
             writer.Write(byteRate);
+            // Bytes/Block
+            writer.Write(blockAlign);
             // Bits/Sample
             writer.Write((short)bitsPerSample);
 

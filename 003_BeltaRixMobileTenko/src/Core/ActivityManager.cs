@@ -70,17 +70,17 @@ namespace BeltaRix.MobileTenko.Core
             // GetActivity below would throw for them.
             var settingList = (await client.FindAsync<TenkoJunbanSetteiParameter, TenkoJunbanSetteiEntity>(setteiParam))
                 .Where(x => ActivityIds.All.Contains(x.SagyoCode));
-            foreach (var shubetsuMax in settingList)
+            foreach (var setting in settingList)
             {
                 // A step absent from the settings keeps SequenceNumber 0 for that call type, and 0
                 // means the step is not scheduled.
-                var key = EnumHelper.GetEnumValue<CallTypes>(shubetsuMax.TenkoShubetsuKubun);
-                var activity = GetActivity(shubetsuMax.SagyoCode);
-                activity.GetCondition(key).SequenceNumber = shubetsuMax.ShoriJun;
+                var callType = EnumHelper.GetEnumValue<CallTypes>(setting.TenkoShubetsuKubun);
+                var activity = GetActivity(setting.SagyoCode);
+                activity.GetCondition(callType).SequenceNumber = setting.ShoriJun;
                 // The flags are stored inverted: the skip-allowed flag becomes Required, and the
                 // proceed-on-abnormal flag becomes SuspendOnOutOfRange.
-                activity.GetCondition(key).Required = !shubetsuMax.SkipKanoFlag;
-                activity.GetCondition(key).SuspendOnOutOfRange = !shubetsuMax.SokuteichiIjoShinkoFlag;
+                activity.GetCondition(callType).Required = !setting.SkipKanoFlag;
+                activity.GetCondition(callType).SuspendOnOutOfRange = !setting.SokuteichiIjoShinkoFlag;
             }
         }
 

@@ -39,13 +39,13 @@ namespace BeltaRix.MobileTenko.Nfc
                 {
                     break;
                 }
-                // Within the 11-byte record, bytes 3 to 6 give the code and bytes 7 to 10 the
-                // second field, each as 8 hex characters.
+                // Within the 11-byte record, bytes 3 to 6 give the issuance date and bytes 7 to 10
+                // the expiry date, each as 8 hex characters.
                 if (size == 0x0B & tag == 0x45)
                 {
-                    var code = ConvertByteToHexString(data, offset + 3, 4);
-                    var hakkotyobaKubunNo = ConvertByteToHexString(data, offset + 7, 4);
-                    return new DriversLicense(code, hakkotyobaKubunNo);
+                    var issuanceDate = ConvertByteToHexString(data, offset + 3, 4);
+                    var expirationDate = ConvertByteToHexString(data, offset + 7, 4);
+                    return new DriversLicense(issuanceDate, expirationDate);
                 }
                 else
                 {
