@@ -34,8 +34,7 @@ namespace BeltaRix.MobileTenko.Droid.Services
                 var manager = (LocationManager)Android.App.Application.Context.GetSystemService(Context.LocationService);
                 // Only the GPS provider is checked. Network-based location being on does not count
                 // as enabled.
-                var isEnabled = manager.IsProviderEnabled(LocationManager.GpsProvider);
-                return isEnabled;
+                return manager.IsProviderEnabled(LocationManager.GpsProvider);
             }
         }
 

@@ -51,8 +51,7 @@ namespace BeltaRix.MobileTenko.Droid.Sound
             };
             this.backgroundHandler.Post(convert);
 
-            string outFile = await task.Task;
-            return outFile;
+            return await task.Task;
         }
 
         /// <summary>

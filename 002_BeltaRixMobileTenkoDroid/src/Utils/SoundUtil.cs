@@ -65,10 +65,8 @@ namespace BeltaRix.MobileTenko.Droid.Utils
 
         private int PlaySound(int soundId)
         {
-            int streamId = soundPool.Play(soundId, PlayLeftVolume, PlayRightVolume
+            return soundPool.Play(soundId, PlayLeftVolume, PlayRightVolume
                 , PlayPriority, PlayNoLoop, PlayNormalPlayback);
-
-            return streamId;
         }
     }
 }
