@@ -138,9 +138,7 @@ namespace BeltaRix.MobileTenko.Droid.Camera
             Measure(widthConstraint, heightConstraint);
             // The minimum size is 20 units converted to pixels. At density 3 that is 60 px each
             // way.
-            var Request = new SizeRequest(new Size(MeasuredWidth, MeasuredHeight), new Size(Context.ToPixels(20), Context.ToPixels(20)));
-
-            return Request;
+            return new SizeRequest(new Size(MeasuredWidth, MeasuredHeight), new Size(Context.ToPixels(20), Context.ToPixels(20)));
         }
 
         /// <summary>
@@ -149,9 +147,9 @@ namespace BeltaRix.MobileTenko.Droid.Camera
         /// <param name="element">Xamarin.Forms用のVisualElement（エレメント）型のインスタンス</param>
         public void SetElement(VisualElement element)
         {
-            var choice = element as CameraPreview;
+            var cameraPreview = element as CameraPreview;
 
-            if (choice == null)
+            if (cameraPreview == null)
             {
                 // Only CameraPreview elements are accepted. Any other type fails here before any
                 // state changes.
@@ -164,7 +162,7 @@ namespace BeltaRix.MobileTenko.Droid.Camera
                 visualElementTracker = new VisualElementTracker(this);
             }
 
-            Element = choice;
+            Element = cameraPreview;
         }
 
         /// <summary>
@@ -322,10 +320,9 @@ namespace BeltaRix.MobileTenko.Droid.Camera
 
             public static int MakeMeasureSpec(int size, MeasureSpecMode mode)
             {
-                var extensionMode = (int)mode;
                 // Addition works because size stays below 2^30 and mode uses only the top bits.
                 // For example, Exactly (0x40000000) + 500 gives 0x400001F4.
-                return size + extensionMode;
+                return size + (int)mode;
             }
         }
     }

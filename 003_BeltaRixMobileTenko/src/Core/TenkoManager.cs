@@ -831,8 +831,7 @@ namespace BeltaRix.MobileTenko.Core
             }
 
             // 点呼を終了する場合は、記録結果：正常を設定
-            var endTime = DateTime.Now.ToString("HHmmss");
-            this.ProcessData.EndTime = endTime;
+            this.ProcessData.EndTime = DateTime.Now.ToString("HHmmss");
             this.ProcessData.Result = ProcessResult.Normal;
 
             // 記録する
@@ -919,9 +918,9 @@ namespace BeltaRix.MobileTenko.Core
 
             try
             {
-                var workTime = this.ProcessData.CallType;
+                var callType = this.ProcessData.CallType;
                 var activity = (IMeasureActivity)this.ActivityManager.GetActivity(ActivityIds.AlcoholMeasurement);
-                var alcoholCheckType = activity.GetCondition(workTime).GetValue<AlcoholCheckTypes>("AlcCheck");
+                var alcoholCheckType = activity.GetCondition(callType).GetValue<AlcoholCheckTypes>("AlcCheck");
                 JomuinEntity entity = null;
                 try
                 {
@@ -970,8 +969,7 @@ namespace BeltaRix.MobileTenko.Core
             this.ProcessData.StartTime = this.ProcessData.CreationDateTime.ToString("HHmmss");
 
             // 中止ボタン押下時は終了時間は自動補完
-            var endTime = DateTime.Now.ToString("HHmmss");
-            this.ProcessData.EndTime = endTime;
+            this.ProcessData.EndTime = DateTime.Now.ToString("HHmmss");
 
             // 記録結果を(0:正常記録)以外の値を設定する、中止ボタン押下時は記録結果を「1：記録NG」で設定
             this.ProcessData.Result = ProcessResult.Abnormal;
@@ -1154,15 +1152,15 @@ namespace BeltaRix.MobileTenko.Core
                 // 区分値より法人情報のプロパティを設定
                 switch (item.HojinShosaiKubun.Trim())
                 {
-                    case "0210":
+                    case HojinShosaiConst.ID_ZERO_SUPPRESS_ON:
                         this.Corporation.ZeroPaddingEnabled = item.Suchi1 == 1;
                         continue;
 
-                    case "0490":
+                    case HojinShosaiConst.TENKO_CLOSE:
                         this.Corporation.TenkoCloseEnabled = item.Mojiretsu1 == "1";
                         continue;
 
-                    case "0470":
+                    case HojinShosaiConst.CONTRACT_PLAN:
                         if (!string.IsNullOrEmpty(item.Mojiretsu1) && item.Mojiretsu1 == ContractPlan.Lite.GetCode())
                         {
                             this.Corporation.ContractPlan = ContractPlan.Lite;
@@ -1342,8 +1340,7 @@ namespace BeltaRix.MobileTenko.Core
             this.ProcessData.Approach = approach;
 
             // テレフォン点呼で終了した場合、記録結果：正常を設定
-            var endTime = DateTime.Now.ToString("HHmmss");
-            this.ProcessData.EndTime = endTime;
+            this.ProcessData.EndTime = DateTime.Now.ToString("HHmmss");
             this.ProcessData.Result = ProcessResult.Normal;
 
             // 管理者拠点コードを記憶

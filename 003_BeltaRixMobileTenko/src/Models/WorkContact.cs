@@ -89,9 +89,9 @@ namespace BeltaRix.MobileTenko.Models
             var pattern = EnumHelper.GetEnumValue<WorkContactPattern>(entity.GazoHyojiKeishikiKubun);
             var dest = EnumHelper.GetEnumValue<WorkContactDestination>(entity.TsuchisakiKubun);
             // A missing count reads as 0.
-            var renraku = entity.CurRenrakuCount.HasValue ? entity.CurRenrakuCount.Value : 0;
-            var sahrenraku = entity.SharyoCurRenrakuCount.HasValue ? entity.SharyoCurRenrakuCount.Value : 0;
-            var wk = new WorkContact
+            var driverContactCount = entity.CurRenrakuCount.HasValue ? entity.CurRenrakuCount.Value : 0;
+            var vehicleContactCount = entity.SharyoCurRenrakuCount.HasValue ? entity.SharyoCurRenrakuCount.Value : 0;
+            return new WorkContact
             {
                 ContactSeq = entity.GyomuRenrakuSeq,
                 Pattern = pattern,
@@ -100,12 +100,11 @@ namespace BeltaRix.MobileTenko.Models
                 ReportDescription = entity.TenkoKirokuboKisaiyo,
                 ImagePath = entity.HyojiGazouPath,
                 Destination = dest,
-                CurrentContactCount = dest == WorkContactDestination.Driver ? renraku : sahrenraku,
+                CurrentContactCount = dest == WorkContactDestination.Driver ? driverContactCount : vehicleContactCount,
                 ReportOutputPosition = entity.ChohyoShutsuryokuIchi,
                 ReportColumnTitle = entity.ChohyoRetsuTitle,
                 Question = CreateQuestion(pattern, entity.GamenHyojiNaiyo ?? string.Empty, entity.Seikaichi ?? string.Empty)
             };
-            return wk;
         }
 
         /// <summary>

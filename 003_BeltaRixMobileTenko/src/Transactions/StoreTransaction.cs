@@ -41,10 +41,10 @@ namespace BeltaRix.MobileTenko.Transactions
         public async Task ExecuteAsync(CancellationToken token)
         {
             // 測定結果
-            string KetkAlcoholTestKubun = null;
+            string shukiobiUmuKubun = null;
             // This is the default that is sent when no alcohol measurement entry exists.
             string deviceKubun = "2";
-            string KetkAlcoholTestImage = string.Empty;
+            string alcoholCheckImagePath = string.Empty;
             // Stays null when no breath value was recorded, so AlcoholcheckValue is sent empty
             // instead of zero.
             decimal? alcohol = null;
@@ -55,7 +55,7 @@ namespace BeltaRix.MobileTenko.Transactions
 
                 if (measure.ContainsKey(MeasureResult.KeyAlcoholCheckImage))
                 {
-                    KetkAlcoholTestImage = measure.GetValue<string>(MeasureResult.KeyAlcoholCheckImage);
+                    alcoholCheckImagePath = measure.GetValue<string>(MeasureResult.KeyAlcoholCheckImage);
                 }
 
                 if (measure.ContainsKey(MeasureResult.KeyBreathAlcohol))
@@ -75,11 +75,11 @@ namespace BeltaRix.MobileTenko.Transactions
                     // An out-of-range reading is sent as "1" and an in-range reading as "2".
                     if (measure.IsOutOfRange)
                     {
-                        KetkAlcoholTestKubun = "1";
+                        shukiobiUmuKubun = "1";
                     }
                     else
                     {
-                        KetkAlcoholTestKubun = "2";
+                        shukiobiUmuKubun = "2";
                     }
                 }
             }
@@ -92,11 +92,11 @@ namespace BeltaRix.MobileTenko.Transactions
             {
                 // Equals is called on SagyoCode itself, so every message must carry a non-null
                 // SagyoCode or this loop throws.
-                if (msg.SagyoCode.Equals("0070"))
+                if (msg.SagyoCode.Equals(Const.ActivityIds.DrivingStatusEntry))
                 {
                     UnkoJokyoHokokuKubun = "1";
                 }
-                else if (msg.SagyoCode.Equals("0080"))
+                else if (msg.SagyoCode.Equals(Const.ActivityIds.MessageEntry))
                 {
                     KotaijiTsukokuNaiyoKubun = "1";
                 }
@@ -130,7 +130,7 @@ namespace BeltaRix.MobileTenko.Transactions
                     // アルコール検知器使用有無区分
                     AlcoholKenchikiShiyoUmuKubun = deviceKubun,
                     // 酒気帯区分
-                    ShukiobiUmuKubun = KetkAlcoholTestKubun,
+                    ShukiobiUmuKubun = shukiobiUmuKubun,
                     // AL値
                     AlcoholcheckValue = alcohol,
                     // 免許保有区分
@@ -170,7 +170,7 @@ namespace BeltaRix.MobileTenko.Transactions
                     // 顔色判断撮影画像格納パス(ファイル名含む)
                     FacecheckCaptureFilepath = ProcessData.FaceImagePath ?? string.Empty,
                     // AL撮影画像格納パス(ファイル名含む)
-                    AlcoholcheckCaptureFilepath = KetkAlcoholTestImage,
+                    AlcoholcheckCaptureFilepath = alcoholCheckImagePath,
                     // 顔色判断結果区分
                     FaceCheckKubun = ProcessData.FaceCheckKubun.GetCode() ?? string.Empty,
                     // 伝送文
