@@ -82,7 +82,7 @@ namespace BeltaRix.MobileTenko.ViewModels.License
                     // away or less. For example, with expiry on 10 June, notify starts on 10
                     // April.
                     if (DateTime.Today > expirationDate) result.IsOutOfRange = true;
-                    else if (expirationDate.AddMonths(-2) <= DateTime.Today) notify = true;
+                    else if (expirationDate.AddMonths(DriversLicenseCheckActivity.NotifyOfMonth) <= DateTime.Today) notify = true;
 
                     result.SetValue(MeasureResult.KeyDriversLicense, TenkoManager.ProcessData.Driver.License);
                     result.SetValue(MeasureResult.KeyDriversLicenseNotify, notify);
