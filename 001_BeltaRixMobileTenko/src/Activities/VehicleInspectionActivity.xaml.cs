@@ -71,7 +71,7 @@ namespace BeltaRix.MobileTenko.Activities
         {
             var processData = this.TenkoManager.ProcessData;
 
-            // Any inspection state other than Done is reported as not approved.
+            // Any inspection state other than Implemented is reported as not approved.
             if (processData.Inspection == Enums.StartupInspection.Implemented)
             {
                 yield return new ExecutionResult

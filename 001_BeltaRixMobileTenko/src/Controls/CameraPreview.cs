@@ -12,8 +12,7 @@ namespace BeltaRix.MobileTenko.Controls
     public class CameraPreview : View
     {
         /// <summary>
-        /// The property is declared OneWay, so a binding from the page replaces the instance the
-        /// constructor creates and the page's command then decides what a shot does.
+        /// Bound from the page: its command decides what a shot does with the photo.
         /// </summary>
         public static readonly BindableProperty CapturedCommandProperty = Create("CapturedCommand", typeof(ICommand), typeof(CameraPreview), default, BindingMode.OneWay);
         public static readonly BindableProperty TakePhotoCommandProperty = Create("TakePhotoCommand", typeof(DelegateCommand), typeof(CameraPreview), default, BindingMode.OneWay);
@@ -50,7 +49,6 @@ namespace BeltaRix.MobileTenko.Controls
         /// </summary>
         public DelegateCommand TakePhotoCommand
         {
-            // The cast fails if the stored value is an ICommand that is not a DelegateCommand.
             get { return (DelegateCommand)GetValue(TakePhotoCommandProperty); }
             set { SetValue(TakePhotoCommandProperty, value); }
         }

@@ -75,8 +75,7 @@ namespace BeltaRix.MobileTenko.Controls
         private static readonly NLog.ILogger Logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
-        /// These two spans are not referenced in the members shown; the timers below use the
-        /// millisecond constants instead.
+        /// These two spans are not used; the timers use the millisecond constants below instead.
         /// </summary>
         private static readonly TimeSpan ConnectCheckTime = new TimeSpan(0, 0, 3);
         private static readonly TimeSpan ConnectingTimeout = new TimeSpan(0, 0, 10);
@@ -291,7 +290,7 @@ namespace BeltaRix.MobileTenko.Controls
              + $"selectedAudio = '{EscapeJs(parameter.AudioDeviceName)}';\n"
              + $"selectedVideo = '{EscapeJs(parameter.VideoDeviceName)}';\n"
              + $"initialize();";
-            // offerEnabled is recorded, but none of the code shown reads it.
+            // offerEnabled is recorded, but nothing reads it.
             this.offerEnabled = parameter.OfferEnabled;
         }
 
@@ -690,8 +689,8 @@ namespace BeltaRix.MobileTenko.Controls
                     break;
                 // オファー待機タイマー?
                 case OfferTimeoutTimer:
-                    // No shown code starts this timer, so this branch only runs if something else
-                    // arms it.
+                    // Nothing in this control starts this timer, so this branch only runs if
+                    // something else arms it.
                     timers[OfferTimeoutTimer].StopTimer();
                     // 接続解除
                     await DisconnectAsync();

@@ -58,9 +58,9 @@ namespace BeltaRix.MobileTenko.Dialogs
             }
             else
             {
-                // Index 1 is the middle entry (Mid), used when the saved frame rate matches none
+                // Index 1 is the middle entry (Normal), used when the saved frame rate matches none
                 // of the three options; this relies on the list keeping exactly three entries in
-                // Low, Mid, High order.
+                // Low, Normal, High order.
                 SelectedFrameRate.Value = VideoFrameRates[1];
             }
 
@@ -71,7 +71,7 @@ namespace BeltaRix.MobileTenko.Dialogs
             }
             else
             {
-                // Same middle-option fallback as the frame rate: index 1 is Mid only while the
+                // Same middle-option fallback as the frame rate: index 1 is Normal only while the
                 // list order above is kept.
                 SelectedResolution.Value = VideoResolutions[1];
             }

@@ -174,8 +174,8 @@ namespace BeltaRix.MobileTenko.Core
         /// <param name="activity">Activity instance</param>
         public void Register(IActivity activity)
         {
-            // Contains on the item looks it up by its Id key, so registering a second activity
-            // with the same Id is silently ignored.
+            // Contains compares the item itself, so registering the same instance again is
+            // ignored, while another activity with the same Id fails on the duplicate key.
             if (!Activities.Contains(activity))
             {
                 Activities.Add(activity);

@@ -210,7 +210,7 @@ namespace BeltaRix.MobileTenko.Views.WorkContact
                 var question = workContact.Question;
                 if(question != null)
                 {
-                    // Answers must hold at least two entries, and three for ThreeChoices;
+                    // Answers must hold at least two entries, and three for Choices.Three;
                     // otherwise indexing throws. With two choices, ans3 stays null and its button
                     // is hidden.
                     ans1 = question.Answers[0];

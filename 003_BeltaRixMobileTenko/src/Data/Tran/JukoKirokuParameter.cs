@@ -114,10 +114,6 @@ namespace BeltaRix.MobileTenko.Data.Tran
 		[DefaultValue(null)]
 		[JsonProperty("juko_bi_to", DefaultValueHandling = DefaultValueHandling.Ignore)]
 		public string JukoBiTo { get; set; }
-		/// <summary>
-		/// This property serializes under the same rules as its neighbours. The missing spaces in
-		/// the accessor braces do not affect behaviour.
-		/// </summary>
 		[DefaultValue(null)]
 		[JsonProperty("juko_kaishi_jikoku", DefaultValueHandling = DefaultValueHandling.Ignore)]
 		public string JukoKaishiJikoku {get; set;}
