@@ -49,7 +49,6 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
 
         private NfcReader reader;
         private bool isCompleted;
-        private bool isLeft;
         private Task progressTimeTask;
         private IdentificationParameter identificationParam;
         #endregion
@@ -64,12 +63,13 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
             // completion callbacks follow the driver through the flow.
             identificationParam = parameters.GetValue<IdentificationParameter>("identificationParam");
             ProgressValue.Value = 0.0;
-            isLeft = false;
+            isCompleted = false;
             // The progress timer starts before the prompt is spoken, so the bar moves while the
             // voice plays.
             this.progressTimeTask = this.ProgressTime();
             await MessageSpeaker.SpeakAsync("I4505");
-            if (isLeft)
+            // OnNavigatedFrom sets isCompleted, so a page left during the prompt reads nothing.
+            if (isCompleted)
             {
                 return;
             }
@@ -78,7 +78,7 @@ namespace BeltaRix.MobileTenko.ViewModels.Identification.License
 
         public override async void OnNavigatedFrom(INavigationParameters parameters)
         {
-            isLeft = true;
+            isCompleted = true;
             if (this.reader != null)
             {
                 // Cancel the pending read before disposing it. Leaving the page this way makes
