@@ -90,6 +90,7 @@ namespace BeltaRix.MobileTenko.Droid.AppUpdate
                         taskCompletionSource.SetResult(UpdateCheckResult.Canceled);
                         break;
                     case Result.FirstUser: // Result.FirstUser (1)
+                        taskCompletionSource.SetResult(UpdateCheckResult.Failed);
                         break;
                 }
             }

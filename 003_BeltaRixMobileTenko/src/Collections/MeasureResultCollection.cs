@@ -40,8 +40,8 @@ namespace BeltaRix.MobileTenko.Collections
             {
                 int index = IndexOf(this[key]);
                 SetItem(index, item);
+                Dictionary[key] = item;
             }
-            Dictionary[key] = item;
         }
 
         /// <summary>
